@@ -233,12 +233,12 @@ namespace GalroNex.Designs.UserControls
             ListViewItem RecordList;
             ListItemByRecordList.TryGetValue(item, out RecordList);
             ListItemByRecordList.Remove(item);
-            _ = this.RecordsList.Items.Remove(RecordList);
+            this.RecordsList.Items.Remove(RecordList);
             RecordsList.Update();
             ListViewItem OptionList;
             OptionItemByRecordList.TryGetValue(item, out OptionList);
             OptionItemByRecordList.Remove(item);
-            _ = this.listView1.Items.Remove(OptionList);
+            this.listView1.Items.Remove(OptionList);
             listView1.Update();
             NORLEFENEnvironment.Instance.GetFormManager().list.Remove(item);
             NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.Remove(item.ID);

@@ -1,0 +1,9 @@
+namespace GalroNex
+{
+    /// <summary>
+    /// Entry of ExportDash's test results dictionary.
+    /// </summary>
+    public class TestResult
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using GalroNex;
+using GalroNex.Custom_Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GalroNex.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does, with its data folder in a fresh temporary folder.
+    /// </summary>
+    static class App
+    {
+        public static string DataPath;
+
+        public static home Start(bool newData = true)
+        {
+            if (newData || DataPath == null)
+            {
+                DataPath = Path.Combine(Path.GetTempPath(), "galronex-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(DataPath);
+            }
+            NORLEFENEnvironment.Instance.ApplicationDataPath = DataPath;
+            home form = new home();
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+                Application.DoEvents();
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Clicks as a user would, through the control's own click handling.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Pump();
+        }
+    }
+}
