@@ -959,9 +959,9 @@ namespace GalroNex.Designs.UserControls
                             string recordString = Record.Time;
                             recordString = recordString.Contains("\r\n") ? recordString.Substring(0, recordString.Length - "\r\n".Length) : recordString;
                             List<DateTime> dates = FOdate.getDates();
-                            // Slashes become dashes before Convert.ToDateTime, which uses the
-                            // current culture. dates[0] is the start and dates[1] the end.
-                            DateTime recordDate = Convert.ToDateTime(recordString.Replace("/", "-"));
+                            // Read in the form the create screen writes, whatever the culture.
+                            // dates[0] is the start and dates[1] the end.
+                            DateTime recordDate = DateTime.ParseExact(recordString, "dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                             OneLinedIfElse((TimeBetween(recordDate, dates[0], dates[1])
                                 && run), out run);
                         }

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using GalroNex.Custom_Classes;
+using GalroNex.Designs.UserControls;
+using Xunit;
+
+namespace GalroNex.Tests
+{
+    public class DashboardTests
+    {
+        internal static RecordItem Record(int id, string op = "Alex", string klant = "Acme", string sample = "1", string time = "10/02/19 23:06:30")
+        {
+            return new RecordItem { ID = id, Operator = op, Klant = klant, SampleID = sample, Time = time, Method = "A", Result = "Succes", Memo = "", ChartList = new List<string> { "500", "100" }, ChartString = "500$100" };
+        }
+
+        /// <summary>
+        /// Starts on a database that holds the given records, as a restart would find them.
+        /// </summary>
+        internal static home StartWith(params RecordItem[] records)
+        {
+            App.Start().Close();
+            foreach (RecordItem r in records)
+                Assert.True(SQLiteDataAcces.Instance.SaveRecord(r));
+            return App.Start(newData: false);
+        }
+
+        internal static string[] Shown(home form)
+        {
+            return App.Find<ListView>(form.GetRecordsManager(), "RecordsList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        internal static string LastNotification()
+        {
+            return NORLEFENEnvironment.Instance.GetNotifications().Last().Controls.OfType<Label>().First().Text.Replace(Environment.NewLine, " ");
+        }
+
+        private static void ClickColumn(home form, int column)
+        {
+            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(App.Find<ListView>(form, "RecordsList"), new object[] { new ColumnClickEventArgs(column) });
+        }
+
+        private static PictureBox RowIcon(home form, string kind, int id)
+        {
+            return App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().First(p => p.Text == kind + ":" + id);
+        }
+
+        [Fact]
+        public void OpensListingTheDatabaseRecords()
+        {
+            home form = StartWith(Record(3), Record(8));
+            Assert.Equal(new[] { "3", "8" }, Shown(form));
+            Assert.Equal(new[] { 3, 8 }, form.RecordPerIDList.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
+        public void ColumnHeaderSortsAndSecondClickReverses()
+        {
+            home form = StartWith(Record(1, op: "Bob"), Record(2, op: "Alex"), Record(3, op: "Cleo"));
+            ClickColumn(form, 2);
+            Assert.Equal(new[] { "2", "1", "3" }, Shown(form));
+            Assert.True(App.Find<PictureBox>(form, "UP2").Visible);
+            ClickColumn(form, 2);
+            Assert.Equal(new[] { "3", "1", "2" }, Shown(form));
+            Assert.True(App.Find<PictureBox>(form, "DOWN2").Visible);
+            Assert.False(App.Find<PictureBox>(form, "UP2").Visible);
+        }
+
+        [Fact]
+        public void SearchKeepsRecordsWhoseSortedColumnStartsWithTheText()
+        {
+            home form = StartWith(Record(1, op: "Bob"), Record(2, op: "Alex"), Record(3, op: "Bea"));
+            ClickColumn(form, 2);
+            App.Find<TextBox>(form, "SearchField").Text = "B";
+            Assert.Equal(new[] { "1", "3" }, Shown(form).OrderBy(s => s));
+            App.Find<TextBox>(form, "SearchField").Text = "";
+            Assert.Equal(3, Shown(form).Length);
+        }
+
+        [Fact]
+        public void CreatedRecordIsStillThereAfterARestart()
+        {
+            home form = StartWith(Record(4));
+            App.Click(App.Find<Button>(form, "CreateRecord"));
+            CreateRecordsDash create = form.GetCreateRecordsDash();
+            Assert.Equal("5", App.Find<TextBox>(create, "identifyer").Text);
+            App.Find<TextBox>(create, "Operator").Text = "Dana";
+            App.Find<TextBox>(create, "Method").Text = "B";
+            App.Find<TextBox>(create, "PrePressure").Text = "900";
+            App.Find<TextBox>(create, "EndPressure").Text = "450";
+            App.Find<TextBox>(create, "Temperature").Text = "21";
+            App.Find<TextBox>(create, "FlowRate").Text = "12";
+            App.Find<TextBox>(create, "Time").Text = "300";
+            App.Find<TextBox>(create, "Status").Text = "Succes";
+            App.Find<TextBox>(create, "BIFBT").Text = "2";
+            App.Find<TextBox>(create, "FQF").Text = "3";
+            App.Find<TextBox>(create, "NORLEFENResult").Text = "7";
+            App.Find<TextBox>(create, "gdY").Text = "800";
+            App.Find<TextBox>(create, "gdX").Text = "120";
+            App.Click(App.Find<Button>(create, "button1"));
+            App.Click(App.Find<Panel>(create, "SaveButton"));
+            Assert.Contains("5", Shown(form));
+
+            form = App.Start(newData: false);
+            RecordItem saved = form.RecordPerIDList[5];
+            Assert.Equal(new[] { "Dana", "B", "900", "450", "21", "12", "300", "Succes", "2", "3", "7", "800$120" },
+                new[] { saved.Operator, saved.Method, saved.PrePressure, saved.EndPressure, saved.Temperature, saved.Flow, saved.Duration, saved.Result, saved.BIFBT, saved.FFQ, saved.NORLEFENResult, saved.ChartString });
+            Assert.True(saved.FBTP);
+            Assert.Equal(new[] { "800", "120" }, saved.ChartList);
+        }
+
+        [Fact]
+        public void FindByIdDrivesTheInstantButtons()
+        {
+            home form = StartWith(Record(6), Record(7));
+            TextBox id = App.Find<TextBox>(form, "InstantRecordId");
+            id.Text = "abc";
+            App.Click(App.Find<Button>(form, "FindRecord"));
+            Assert.StartsWith("Please only enter", LastNotification());
+            id.Text = "99";
+            App.Click(App.Find<Button>(form, "FindRecord"));
+            Assert.StartsWith("Could not find record (99)", LastNotification());
+
+            id.Text = "7";
+            App.Click(App.Find<Button>(form, "FindRecord"));
+            Assert.StartsWith("Successfully found record (7)", LastNotification());
+            App.Click(App.Find<Button>(form, "InstantDeleteFunc"));
+            Assert.Equal(new[] { "6" }, Shown(form));
+            Assert.Equal(new[] { 6 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
+        }
+
+        [Fact]
+        public void RowDeleteIconRemovesTheRecordFromListAndDatabase()
+        {
+            home form = StartWith(Record(1), Record(2), Record(3));
+            Assert.True(App.Find<Panel>(form, "passpanel").Visible);
+            App.Click(RowIcon(form, "2", 2));
+            Assert.Equal(new[] { "1", "3" }, Shown(form));
+            Assert.False(form.RecordPerIDList.ContainsKey(2));
+            Assert.Equal(new[] { 1, 3 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
+        }
+
+        [Fact]
+        public void RefreshReloadsTheList()
+        {
+            home form = StartWith(Record(1));
+            form.list.Add(Record(2));
+            form.isNewRecord = true;
+            App.Click(App.Find<Button>(form, "button2"));
+            Assert.Equal(new[] { "1", "2" }, Shown(form));
+        }
+
+        [Fact]
+        public void NotificationsStackAndTheOnesBelowMoveUpWhenOneLeaves()
+        {
+            home form = App.Start();
+            NORLEFENEnvironment.Instance.GetNotifications().Clear();
+            NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "first", 1);
+            NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "second", 3);
+            Panel second = NORLEFENEnvironment.Instance.GetNotifications()[1];
+            Assert.Equal(new System.Drawing.Point(944, 80), second.Location);
+            Assert.Same(form, second.Parent);
+            DateTime until = DateTime.Now.AddSeconds(2);
+            while (DateTime.Now < until) { App.Pump(); Thread.Sleep(20); }
+            Assert.Equal(new[] { second }, NORLEFENEnvironment.Instance.GetNotifications());
+            Assert.Equal(0, second.Location.Y);
+        }
+    }
+}
