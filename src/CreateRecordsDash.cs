@@ -854,7 +854,7 @@ namespace GalroNex
 			label11.Name = "label11";
 			label11.Size = new Size(155, 20);
 			label11.TabIndex = 70;
-			label11.Text = "Graph Data y-Axis";
+			label11.Text = "Graph Data x-Axis";
 			// 
 			// label9
 			// 
@@ -865,7 +865,7 @@ namespace GalroNex
 			label9.Name = "label9";
 			label9.Size = new Size(155, 20);
 			label9.TabIndex = 69;
-			label9.Text = "Graph Data x-Axis";
+			label9.Text = "Graph Data y-Axis";
 			// 
 			// epVolume
 			// 

@@ -126,7 +126,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             ChartArea area = ChartAreas[0];
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            Rectangle plot = new Rectangle(40, 10, Math.Max(1, Width - 55), Math.Max(1, Height - 35));
+            Rectangle plot = new Rectangle(60, 10, Math.Max(1, Width - 75), Math.Max(1, Height - 35));
             var points = Series.SelectMany(s => s.Points).ToList();
             double xMin = Bound(area.AxisX.Minimum, points.Select(p => p.XValue), Enumerable.Min, 0);
             double xMax = Bound(area.AxisX.Maximum, points.Select(p => p.XValue), Enumerable.Max, xMin + 1);
