@@ -136,7 +136,10 @@ namespace GalroNex.Tests
         public void RowDeleteIconRemovesTheRecordFromListAndDatabase()
         {
             home form = StartWith(Record(1), Record(2), Record(3));
-            Assert.True(App.Find<Panel>(form, "passpanel").Visible);
+            ListView options = App.Find<ListView>(form, "listView1");
+            Panel cover = App.Find<Panel>(form, "passpanel");
+            System.Drawing.Rectangle shownPart = options.RectangleToScreen(System.Drawing.Rectangle.Intersect(RowIcon(form, "2", 2).Bounds, options.ClientRectangle));
+            Assert.True(cover.Visible && cover.RectangleToScreen(cover.ClientRectangle).Contains(shownPart));
             App.Click(RowIcon(form, "2", 2));
             Assert.Equal(new[] { "1", "3" }, Shown(form));
             Assert.False(form.RecordPerIDList.ContainsKey(2));
