@@ -147,6 +147,18 @@ namespace GalroNex.Tests
         }
 
         [Fact]
+        public void ScrollingTheRecordsMovesTheRowIconsAlong()
+        {
+            home form = StartWith(Enumerable.Range(1, 40).Select(i => Record(i)).ToArray());
+            ListView records = App.Find<ListView>(form, "RecordsList");
+            ScrollBar bar = (ScrollBar)typeof(ListView).GetField("v_scroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(records);
+            bar.Value = bar.Maximum / 2;
+            App.Pump();
+            Assert.NotEqual(0, records.TopItem.Index);
+            Assert.Equal("0:" + records.TopItem.Text, App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().First().Text);
+        }
+
+        [Fact]
         public void RefreshReloadsTheList()
         {
             home form = StartWith(Record(1));
