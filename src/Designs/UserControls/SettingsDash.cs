@@ -244,8 +244,6 @@ namespace GalroNex.Designs.UserControls
 		{
 			if (!NORLEFENEnvironment.Instance.isLoggedIn())
 				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please log in before setting a new password.", 5, 23, 4);
-			else if (PasswordText.Text == string.Empty)
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please enter the new password.", 5, 23, 4);
 			else
 			{
 				NORLEFENEnvironment.Instance.setPassword(PasswordText.Text);
