@@ -169,7 +169,7 @@ namespace GalroNex.Custom_Classes
                     string tmpWord = word;
                     while (tmpWord.Length > maxLineLength)
                     {
-                        int length = maxLineLength - tempLine.Length;
+                        int length = Math.Max(1, maxLineLength - tempLine.Length);
                         tempLine = string.Join(" ", tempLine, tmpWord.Substring(0, length));
                         sb.AppendLine(tempLine);
                         tmpWord = tmpWord.Substring(length);
@@ -581,7 +581,7 @@ namespace GalroNex.Custom_Classes
             {
                 // Disposing the image releases the file lock that Image.FromFile holds. The folder
                 // delete below depends on that.
-                using (var img = System.Drawing.Image.FromFile(NORLEFENEnvironment.Instance.GetFormManager().GetSettingsManager().GetExportFolder() + date + "\\" +j.ToString() + ".jpeg"))
+                using (var img = System.Drawing.Image.FromFile((NORLEFENEnvironment.Instance.GetFormManager().GetSettingsManager().GetExportFolder() + date + "\\" +j.ToString() + ".jpeg").Replace('\\', Path.DirectorySeparatorChar)))
                 {
                     // Each image is rotated 90 degrees before it is added to the document.
                     img.RotateFlip(RotateFlipType.Rotate90FlipNone);
