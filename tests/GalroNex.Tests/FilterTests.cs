@@ -52,6 +52,9 @@ namespace GalroNex.Tests
             Filter(form, "SampleID", "12");
             Assert.Equal(new[] { "5" }, Shown(form));
             Assert.True(form.GetRecordsManager().HasActiveFilter());
+            App.Click(App.Find<Button>(form, "ExportButton"));
+            Assert.Equal(new[] { "5 - 10/02/20 10:00:00" }, App.Find<CheckedListBox>(form, "ExportSelection").CheckedItems.Cast<string>());
+            App.Click(App.Find<Button>(form, "RecordsButton"));
 
             App.Click(App.Find<Button>(form, "FilterReset"));
             Assert.Equal(new[] { "1", "2", "5", "6", "9" }, Shown(form));
