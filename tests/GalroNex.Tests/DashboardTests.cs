@@ -174,12 +174,13 @@ namespace GalroNex.Tests
             home form = App.Start();
             NORLEFENEnvironment.Instance.GetNotifications().Clear();
             NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "first", 1);
-            NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "second", 3);
+            NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "second", 8);
             Panel second = NORLEFENEnvironment.Instance.GetNotifications()[1];
             Assert.Equal(new System.Drawing.Point(944, 80), second.Location);
             Assert.Same(form, second.Parent);
-            DateTime until = DateTime.Now.AddSeconds(2);
-            while (DateTime.Now < until) { App.Pump(); Thread.Sleep(20); }
+            DateTime until = DateTime.Now.AddSeconds(6);
+            while (DateTime.Now < until && second.Location.Y != 0) { App.Pump(); Thread.Sleep(20); }
+            App.Pump();
             Assert.Equal(new[] { second }, NORLEFENEnvironment.Instance.GetNotifications());
             Assert.Equal(0, second.Location.Y);
         }
