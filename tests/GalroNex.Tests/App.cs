@@ -42,11 +42,6 @@ namespace GalroNex.Tests
             return (T)root.Controls.Find(name, true)[0];
         }
 
-        public static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         /// <summary>
         /// Clicks as a user would, through the control's own click handling.
         /// </summary>

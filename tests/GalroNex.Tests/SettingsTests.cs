@@ -157,11 +157,7 @@ namespace GalroNex.Tests
         /// </summary>
         private static home StartWithRecords(params int[] ids)
         {
-            home form = App.Start();
-            foreach (int id in ids)
-                SQLiteDataAcces.Instance.SaveRecord(new RecordItem { ID = id, Operator = "op" + id });
-            form.Close();
-            return Settings(App.Start(newData: false));
+            return Settings(DashboardTests.StartWith(ids.Select(id => new RecordItem { ID = id, Operator = "op" + id }).ToArray()));
         }
 
         private static void Type(home form, string box, string text)

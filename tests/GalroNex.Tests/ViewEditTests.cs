@@ -19,17 +19,6 @@ namespace GalroNex.Tests
             return new RecordItem { ID = id, Time = "10/02/19 23:06:30", Operator = "Alex" + id, Method = "A", PrePressure = "12", EndPressure = "850", Temperature = "21", Flow = "20", Duration = "180", Result = "Succes", NORLEFENResult = "1.4", FFQ = "3", BIFBT = "0.2", SoftwareVersion = "Rev 1.22c", Memo = "memo " + id, SampleID = "7" + id, Klant = "Klant " + id, FBTP = fbtp, ChartList = chart, ChartString = NORLEFENEnvironment.Instance.ListToString(chart) };
         }
 
-        /// <summary>
-        /// The records go into the database, then the program starts on it as a user would find it.
-        /// </summary>
-        static home StartWith(params RecordItem[] records)
-        {
-            App.Start().Close();
-            foreach (RecordItem r in records)
-                SQLiteDataAcces.Instance.SaveNewRecord(r);
-            return App.Start(newData: false);
-        }
-
         static void ClickRowIcon(home form, string text)
         {
             App.Click(App.Find<ListView>(form, "listView1").Controls.Cast<Control>().First(c => c.Text == text));
@@ -42,7 +31,7 @@ namespace GalroNex.Tests
         [Fact]
         public void RowIconShowsEveryFieldAndPreviousNextWrapOverTheShownList()
         {
-            home form = StartWith(Rec(3), Rec(7), Rec(9, fbtp: false));
+            home form = DashboardTests.StartWith(Rec(3), Rec(7), Rec(9, fbtp: false));
             ClickRowIcon(form, "0:7");
             ViewRecordsDash view = Assert.IsType<ViewRecordsDash>(form.GetContentPanelControls()[0]);
             RecordItem r = Rec(7);
@@ -67,7 +56,7 @@ namespace GalroNex.Tests
         [Fact]
         public void InstantViewAndCreateShowTheRecordAndExportChecksIt()
         {
-            home form = StartWith(Rec(5));
+            home form = DashboardTests.StartWith(Rec(5));
             App.Click(App.Find<Button>(form, "ExportButton"));
             App.Click(form.GetRecordsButton());
             App.Find<TextBox>(form, "InstantRecordId").Text = "5";
@@ -101,7 +90,7 @@ namespace GalroNex.Tests
         [Fact]
         public void EditSavedIsInTheListTheViewAndTheDatabaseAfterRestart()
         {
-            home form = StartWith(Rec(4), Rec(8));
+            home form = DashboardTests.StartWith(Rec(4), Rec(8));
             ClickRowIcon(form, "1:8");
             EditRecordsDash edit = Assert.IsType<EditRecordsDash>(form.GetContentPanelControls()[0]);
             Assert.True(App.Find<TextBox>(edit, "identifyer").ReadOnly);
@@ -128,7 +117,7 @@ namespace GalroNex.Tests
         [Fact]
         public void BackWithUnsavedEditsWarnsOnceAndSaveWithoutChangeDoesNothing()
         {
-            home form = StartWith(Rec(4));
+            home form = DashboardTests.StartWith(Rec(4));
             ClickRowIcon(form, "1:4");
             EditRecordsDash edit = form.GetEditRecordsDash();
             App.Click(App.Find<Panel>(edit, "SaveButton"));
@@ -148,7 +137,7 @@ namespace GalroNex.Tests
         [Fact]
         public void PressureCaptionsFollowTheUnitSetting()
         {
-            home form = StartWith(Rec(2));
+            home form = DashboardTests.StartWith(Rec(2));
             try
             {
                 NORLEFENEnvironment.Instance.usekPa();
@@ -173,7 +162,7 @@ namespace GalroNex.Tests
         [Fact]
         public void BitmapOffViewShowsTheRecordAndJpegLandsWhereThePdfReadsIt()
         {
-            home form = StartWith(Rec(3), Rec(4));
+            home form = DashboardTests.StartWith(Rec(3), Rec(4));
             ViewRecordsDash view = form.GetViewRecordsDash();
             Color[][] shots = new Color[2][];
             for (int i = 0; i < 2; i++)
