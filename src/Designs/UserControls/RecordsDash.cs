@@ -698,8 +698,8 @@ namespace GalroNex.Designs.UserControls
                 listView1.Update();
                 RecordsList.Update();
                 try {
-                    // reOrderListView runs for each match during ToArray, appending rows to
-                    // listView1 and RecordsList in the same order.
+                    // reOrderListView runs for each match during ToArray and appends its rows to
+                    // listView1 and RecordsList in the same order, so they are not added again.
                     ListViewItem[] _itemView =
                     NORLEFENEnvironment.Instance.GetFormManager().list
                     .Where(i =>
@@ -714,7 +714,6 @@ namespace GalroNex.Designs.UserControls
                     || (i.SampleID.StartsWith(SearchField.Text) && SelectedRow.Text.Equals("6"))
                     )
                     )).Select(c => reOrderListView(c)).ToArray();
-                    RecordsList.Items.AddRange(_itemView);
                 } catch { }
                 UpdateControls();
             }
