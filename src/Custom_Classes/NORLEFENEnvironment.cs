@@ -541,7 +541,7 @@ namespace GalroNex.Custom_Classes
         /// <summary>
         /// Write data as pdf to file
         /// </summary>
-        public void WritePDF(string path, params object[] data)
+        public void WritePDF(string path, bool color, bool horizontal, params object[] data)
         {
             // Touches form controls directly, so this has to run on the UI thread.
             int i = 0;
@@ -583,9 +583,9 @@ namespace GalroNex.Custom_Classes
                 // delete below depends on that.
                 using (var img = System.Drawing.Image.FromFile((NORLEFENEnvironment.Instance.GetFormManager().GetSettingsManager().GetExportFolder() + date + "\\" +j.ToString() + ".jpeg").Replace('\\', Path.DirectorySeparatorChar)))
                 {
-                    // Each image is rotated 90 degrees before it is added to the document.
-                    img.RotateFlip(RotateFlipType.Rotate90FlipNone);
-                    doc.Add(iTextSharp.text.Image.GetInstance(img, iTextSharp.text.BaseColor.BLACK));
+                    // A vertical page turns the image 90 degrees; a page not in colour makes it grey.
+                    if (!horizontal) img.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                    doc.Add(iTextSharp.text.Image.GetInstance(color ? img : ColorMatrix.ConvertBlackAndWhite((Bitmap)img), iTextSharp.text.BaseColor.BLACK));
                 }
             }           
             doc.Close();

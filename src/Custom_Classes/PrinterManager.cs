@@ -52,7 +52,11 @@ namespace GalroNex.Custom_Classes
                 using (PrintDocument document = new PrintDocument())
                 {
                     document.PrinterSettings.PrinterName = printer;
-                    document.DefaultPageSettings.Landscape = horizontal;
+                    // A horizontal page is a paper of swapped sides. Mono's Landscape flag would also
+                    // have CUPS turn the job, which turned and cut every page after the first.
+                    PaperSize paper = document.DefaultPageSettings.PaperSize;
+                    if (horizontal)
+                        document.DefaultPageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
                     // The job's title. Mono 6.8 does not hand it to CUPS, so there CUPS-PDF names
                     // the file "Untitled..." with the job number.
                     document.DocumentName = "Records-" + Stamp();
@@ -82,7 +86,7 @@ namespace GalroNex.Custom_Classes
             try
             {
                 string path = FilePath(folder, "Records-" + Stamp() + ".pdf");
-                NORLEFENEnvironment.Instance.WritePDF(path, records.ToArray());
+                NORLEFENEnvironment.Instance.WritePDF(path, color, horizontal, records.ToArray());
                 Saved(path);
             }
             catch (Exception e)
