@@ -150,7 +150,9 @@ namespace GalroNex
             NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Trying to create a record, please fill in all the fields", 10, 23, 4);
 			// Clearing the boxes above fires their TextChanged handlers and sets the flag, so it
 			// has to be reset after them or a fresh form would count as modified.
+			// A warning given before an earlier save is cleared too, so Back warns again.
 			ThereIsChange = false;
+			SecondClick = false;
         }
  
 

@@ -79,22 +79,22 @@ namespace GalroNex.Custom_Classes
         }
 
         /// <summary>
-        /// Runs a statement as given. False, with Crash set, when it throws.
+        /// Runs a statement as given. When it fails, Crash is set and the exception goes on to the
+        /// caller, whose own notice tells the user.
         /// </summary>
-        public bool Execute(string sql)
+        public void Execute(string sql)
         {
             try
             {
                 using (SqliteConnection connection = Open())
                 using (SqliteCommand command = new SqliteCommand(sql, connection))
                     command.ExecuteNonQuery();
-                return true;
             }
             catch (Exception e)
             {
                 Console.WriteLine(e);
                 Crash = true;
-                return false;
+                throw;
             }
         }
 
