@@ -43,6 +43,19 @@ namespace GalroNex.Tests
         }
 
         /// <summary>
+        /// Logs in on the Settings screen with a password of the test's own, then goes back to the
+        /// records dashboard, whose delete buttons are then uncovered.
+        /// </summary>
+        public static void LogIn(home form)
+        {
+            NORLEFENEnvironment.Instance.setPassword("test");
+            Click(Find<Button>(form, "SettingsButton"));
+            Find<TextBox>(form, "PasswordText").Text = "test";
+            Click(Find<Button>(form, "LoginButton"));
+            Click(Find<Button>(form, "RecordsButton"));
+        }
+
+        /// <summary>
         /// Clicks as a user would, through the control's own click handling.
         /// </summary>
         public static void Click(Control control)

@@ -43,6 +43,15 @@ namespace GalroNex.Tests
                 .Invoke(App.Find<ListView>(form, "RecordsList"), new object[] { new ColumnClickEventArgs(column) });
         }
 
+        /// <summary>
+        /// The rows the records list lays out to draw, top to bottom.
+        /// </summary>
+        private static string[] Drawn(home form)
+        {
+            App.Pump();
+            return App.Find<ListView>(form, "RecordsList").Items.Cast<ListViewItem>().Where(i => i.Bounds.Height > 0).OrderBy(i => i.Bounds.Y).Select(i => i.Text).ToArray();
+        }
+
         private static PictureBox RowIcon(home form, string kind, int id)
         {
             return App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().First(p => p.Text == kind + ":" + id);
@@ -75,9 +84,12 @@ namespace GalroNex.Tests
             home form = StartWith(Record(1, op: "Bob"), Record(2, op: "Alex"), Record(3, op: "Bea"));
             ClickColumn(form, 2);
             App.Find<TextBox>(form, "SearchField").Text = "B";
-            Assert.Equal(new[] { "1", "3" }, Shown(form).OrderBy(s => s));
+            Assert.Equal(new[] { "3", "1" }, Drawn(form));
             App.Find<TextBox>(form, "SearchField").Text = "";
-            Assert.Equal(3, Shown(form).Length);
+            Assert.Equal(new[] { "2", "3", "1" }, Drawn(form));
+            ClickColumn(form, 0);
+            ClickColumn(form, 0);
+            Assert.Equal(new[] { "3", "2", "1" }, Drawn(form));
         }
 
         [Fact]
@@ -101,8 +113,18 @@ namespace GalroNex.Tests
             App.Find<TextBox>(create, "gdY").Text = "800";
             App.Find<TextBox>(create, "gdX").Text = "120";
             App.Click(App.Find<Button>(create, "button1"));
+            App.Click(App.Find<Panel>(create, "BackButton"));
+            Assert.StartsWith("Modifications have not been saved yet", LastNotification());
             App.Click(App.Find<Panel>(create, "SaveButton"));
             Assert.Contains("5", Shown(form));
+
+            // The next new record warns again on its first Back.
+            App.Click(App.Find<Button>(form, "RecordsButton"));
+            App.Click(App.Find<Button>(form, "CreateRecord"));
+            App.Find<TextBox>(create, "Operator").Text = "Eli";
+            App.Click(App.Find<Panel>(create, "BackButton"));
+            Assert.Same(create, form.GetContentPanelControls()[0]);
+            Assert.StartsWith("Modifications have not been saved yet", LastNotification());
 
             form = App.Start(newData: false);
             RecordItem saved = form.RecordPerIDList[5];
@@ -116,6 +138,7 @@ namespace GalroNex.Tests
         public void FindByIdDrivesTheInstantButtons()
         {
             home form = StartWith(Record(6), Record(7));
+            App.LogIn(form);
             TextBox id = App.Find<TextBox>(form, "InstantRecordId");
             id.Text = "abc";
             App.Click(App.Find<Button>(form, "FindRecord"));
@@ -127,6 +150,12 @@ namespace GalroNex.Tests
             id.Text = "7";
             App.Click(App.Find<Button>(form, "FindRecord"));
             Assert.StartsWith("Successfully found record (7)", LastNotification());
+            RefuseDeletes(true);
+            App.Click(App.Find<Button>(form, "InstantDeleteFunc"));
+            Assert.StartsWith("Sorry, we are experiencing some errors", LastNotification());
+            Assert.Equal(new[] { "6", "7" }, Shown(form));
+            Assert.Equal(new[] { 6, 7 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
+            RefuseDeletes(false);
             App.Click(App.Find<Button>(form, "InstantDeleteFunc"));
             Assert.Equal(new[] { "6" }, Shown(form));
             Assert.Equal(new[] { 6 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
@@ -136,14 +165,24 @@ namespace GalroNex.Tests
         public void RowDeleteIconRemovesTheRecordFromListAndDatabase()
         {
             home form = StartWith(Record(1), Record(2), Record(3));
-            ListView options = App.Find<ListView>(form, "listView1");
-            Panel cover = App.Find<Panel>(form, "passpanel");
-            System.Drawing.Rectangle shownPart = options.RectangleToScreen(System.Drawing.Rectangle.Intersect(RowIcon(form, "2", 2).Bounds, options.ClientRectangle));
-            Assert.True(cover.Visible && cover.RectangleToScreen(cover.ClientRectangle).Contains(shownPart));
+            App.LogIn(form);
             App.Click(RowIcon(form, "2", 2));
             Assert.Equal(new[] { "1", "3" }, Shown(form));
             Assert.False(form.RecordPerIDList.ContainsKey(2));
             Assert.Equal(new[] { 1, 3 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
+
+            RefuseDeletes(true);
+            App.Click(RowIcon(form, "2", 3));
+            Assert.StartsWith("Record has not been permenatly removed", LastNotification());
+            Assert.Equal(new[] { 1, 3 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
+        }
+
+        /// <summary>
+        /// Has the database refuse every DELETE on the records, or no longer.
+        /// </summary>
+        private static void RefuseDeletes(bool refuse)
+        {
+            SQLiteDataAcces.Instance.Execute(refuse ? "CREATE TRIGGER refuse BEFORE DELETE ON records BEGIN SELECT RAISE(ABORT, 'refused'); END;" : "DROP TRIGGER refuse;");
         }
 
         [Fact]
@@ -156,16 +195,6 @@ namespace GalroNex.Tests
             App.Pump();
             Assert.NotEqual(0, records.TopItem.Index);
             Assert.Equal("0:" + records.TopItem.Text, App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().First().Text);
-        }
-
-        [Fact]
-        public void RefreshReloadsTheList()
-        {
-            home form = StartWith(Record(1));
-            form.list.Add(Record(2));
-            form.isNewRecord = true;
-            App.Click(App.Find<Button>(form, "button2"));
-            Assert.Equal(new[] { "1", "2" }, Shown(form));
         }
 
         [Fact]

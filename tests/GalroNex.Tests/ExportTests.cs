@@ -4,10 +4,14 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using GalroNex.Custom_Classes;
 using GalroNex.Designs.UserControls;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Advanced;
 using PdfSharp.Pdf.IO;
 using Xunit;
 
@@ -76,13 +80,27 @@ namespace GalroNex.Tests
             return true;
         }
 
-        static int Pages(string pdf)
+        static PdfPage[] Pages(string pdf)
         {
-            return PdfReader.Open(pdf, PdfDocumentOpenMode.Import).PageCount;
+            return PdfReader.Open(pdf, PdfDocumentOpenMode.Import).Pages.Cast<PdfPage>().ToArray();
+        }
+
+        /// <summary>
+        /// The picture on each page: whether every pixel is grey, and whether it is taller than wide.
+        /// </summary>
+        static (bool Grey, bool Tall)[] Pictures(string pdf)
+        {
+            return Pages(pdf).Select(page =>
+            {
+                PdfDictionary image = (PdfDictionary)((PdfReference)page.Resources.Elements.GetDictionary("/XObject").Elements.Values.First()).Value;
+                byte[] rgb = image.Stream.UnfilteredValue;
+                bool grey = Enumerable.Range(0, rgb.Length / 3).All(i => rgb[3 * i] == rgb[3 * i + 1] && rgb[3 * i + 1] == rgb[3 * i + 2]);
+                return (grey, image.Elements.GetInteger("/Height") > image.Elements.GetInteger("/Width"));
+            }).ToArray();
         }
 
         [Fact]
-        public void PdfOfTwoRecordsHasTwoPagesInTheChosenFolder()
+        public void PdfHasAPagePerRecordInTheChosenColourAndOrientation()
         {
             Open();
             App.Find<RadioButton>(dash, "ColorR").Checked = true;
@@ -90,10 +108,17 @@ namespace GalroNex.Tests
             Export("PDF", Folder(), 0, 1);
             string pdf = Assert.Single(Files("*.pdf"));
             Assert.Matches(@"^Records-\d{8}-\d{6}\.pdf$", Path.GetFileName(pdf));
-            Assert.Equal(2, Pages(pdf));
+            Assert.Equal(new[] { (false, true), (false, true) }, Pictures(pdf));
             // The rendered images went into a dated folder under the export folder, now removed.
             Assert.Empty(Directory.GetDirectories(App.DataPath + "Export"));
             Assert.Contains("saved", Notices());
+
+            File.Delete(pdf);
+            App.Click(App.Find<Button>(form, "ExportButton"));
+            App.Find<RadioButton>(dash, "BlackAndWhiteR").Checked = true;
+            App.Find<RadioButton>(dash, "HorizontalR").Checked = true;
+            Export("PDF", Folder(), 0, 1);
+            Assert.Equal(new[] { (true, false), (true, false) }, Pictures(Assert.Single(Files("*.pdf"))));
             form.Close();
         }
 
@@ -138,18 +163,27 @@ namespace GalroNex.Tests
             ComboBox printers = App.Find<ComboBox>(dash, "printersText");
             Assert.Contains("PDF", printers.Items.Cast<string>());
             printers.Text = "PDF";
+            App.Find<RadioButton>(dash, "HorizontalR").Checked = true;
             Export("Printer", null, 0, 1);
             Assert.Contains("sent to the printer PDF", Notices());
             // CUPS-PDF writes the job in the background; wait for it, at most a minute.
             Stopwatch watch = Stopwatch.StartNew();
-            int pages = 0;
-            while (pages != 2 && watch.Elapsed < TimeSpan.FromSeconds(60))
+            PdfPage[] pages = new PdfPage[0];
+            while (pages.Length != 2 && watch.Elapsed < TimeSpan.FromSeconds(60))
             {
                 Thread.Sleep(500);
                 foreach (string pdf in Directory.GetFiles(outDir, "*.pdf").Except(before))
                     try { pages = Pages(pdf); } catch { }
             }
-            Assert.Equal(2, pages);
+            Assert.Equal(2, pages.Length);
+            // Both pages landscape and unturned, each with its record's picture drawn unturned.
+            foreach (PdfPage page in pages)
+            {
+                string content = string.Concat(page.Contents.Elements.Select(e => Encoding.ASCII.GetString(((PdfDictionary)((PdfReference)e).Value).Stream.UnfilteredValue)));
+                Match picture = Regex.Match(content, @"\S+ (\S+) (\S+) \S+ \S+ \S+ cm\s*/\w+ Do");
+                Assert.True(page.Rotate == 0 && page.Width.Point > page.Height.Point && picture.Success);
+                Assert.Equal(new[] { "0", "0" }, new[] { picture.Groups[1].Value, picture.Groups[2].Value });
+            }
             form.Close();
         }
 

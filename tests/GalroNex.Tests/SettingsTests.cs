@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -57,7 +58,7 @@ namespace GalroNex.Tests
         [Fact]
         public void PasswordGuardsDeleteAndANewPasswordStillWorksAfterRestart()
         {
-            home form = Settings(App.Start());
+            home form = StartWithRecords(1);
             Press(form, "LogoutButton");
             Type(form, "PasswordText", "wrong");
             Press(form, "LoginButton");
@@ -90,28 +91,26 @@ namespace GalroNex.Tests
         }
 
         [Fact]
-        public void ExportedXmlImportsBackOnceAndAFileThatIsNoExportAddsNothing()
+        public void ExportedXmlImportsIntoAFreshStartOnceAndAFileThatIsNoExportAddsNothing()
         {
             home form = StartWithRecords(1, 2);
             string file = App.DataPath + "records.xml";
-            form.GetSettingsManager().ExportXml(file);
-            App.Click(App.Find<Button>(form, "RecordsButton"));
-            for (int i = 0; i < 2; i++)
-                App.Click(App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().First(p => p.Name == "2"));
-            Assert.Empty(form.list);
-            Assert.Empty(SQLiteDataAcces.Instance.GetRecords());
+            Answer(file, () => Press(form, "ExportXmlButton"));
+            Assert.True(Said("The XML export has been written to"));
+            form.Close();
 
-            form.GetSettingsManager().ImportXml(file);
+            form = Settings(App.Start());
+            Answer(file, () => Press(form, "ImportXmlButton"));
             Assert.Equal(new[] { 1, 2 }, form.list.Select(r => r.ID));
             Assert.Equal(new[] { 1, 2 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
             Assert.True(Said("2 records have been imported."));
 
-            form.GetSettingsManager().ImportXml(file);
+            Answer(file, () => Press(form, "ImportXmlButton"));
             Assert.True(Said("Record 1, already exists!") && Said("Record 2, already exists!"));
             Assert.Equal(2, SQLiteDataAcces.Instance.GetRecords().Count);
 
             File.WriteAllText(App.DataPath + "other.xml", "<list><item>1</item></list>");
-            form.GetSettingsManager().ImportXml(App.DataPath + "other.xml");
+            Answer(App.DataPath + "other.xml", () => Press(form, "ImportXmlButton"));
             Assert.True(Said("We encouterd an error on reading your file."));
             Assert.Equal(2, form.list.Count);
             Assert.Equal(2, SQLiteDataAcces.Instance.GetRecords().Count);
@@ -170,10 +169,19 @@ namespace GalroNex.Tests
             App.Click(App.Find<Button>(form, button));
         }
 
+        /// <summary>
+        /// True when the covers hide the find-by-ID delete button and the shown part of the row
+        /// delete icon; false when both covers are away.
+        /// </summary>
         private static bool DeleteCovered(home form)
         {
             App.Click(App.Find<Button>(form, "RecordsButton"));
-            bool covered = App.Find<Panel>(form, "passpanel2").Visible;
+            ListView options = App.Find<ListView>(form, "listView1");
+            Panel cover = App.Find<Panel>(form, "passpanel");
+            Rectangle icon = options.RectangleToScreen(Rectangle.Intersect(options.Controls.OfType<PictureBox>().First(p => p.Name == "2").Bounds, options.ClientRectangle));
+            Assert.Equal(cover.Visible, App.Find<Panel>(form, "passpanel2").Visible);
+            bool covered = cover.Visible && cover.RectangleToScreen(cover.ClientRectangle).Contains(icon);
+            Assert.Equal(cover.Visible, covered);
             Settings(form);
             return covered;
         }
@@ -190,7 +198,7 @@ namespace GalroNex.Tests
 
         /// <summary>
         /// Answers the file dialog that click opens: types path as the file name and presses its
-        /// Save button (Mono's own dialog).
+        /// Save or Open button (Mono's own dialog).
         /// </summary>
         private static void Answer(string path, Action click)
         {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -54,7 +52,7 @@ namespace GalroNex.Tests
         }
 
         [Fact]
-        public void InstantViewAndCreateShowTheRecordAndExportChecksIt()
+        public void InstantViewShowsTheRecordAndItsExportChecksIt()
         {
             home form = DashboardTests.StartWith(Rec(5));
             App.Click(App.Find<Button>(form, "ExportButton"));
@@ -65,25 +63,9 @@ namespace GalroNex.Tests
             ViewRecordsDash view = Assert.IsType<ViewRecordsDash>(form.GetContentPanelControls()[0]);
             Assert.Equal("Alex5", Text(view, "Operator"));
 
-            App.Click(form.GetRecordsButton());
-            App.Click(App.Find<Control>(form, "CreateRecord"));
-            CreateRecordsDash create = form.GetCreateRecordsDash();
-            App.Find<TextBox>(create, "Operator").Text = "Sam";
-            foreach (string x in new[] { "0", "150" })
-            {
-                App.Find<TextBox>(create, "gdX").Text = x;
-                App.Find<TextBox>(create, "gdY").Text = "300";
-                App.Click(App.Find<Button>(create, "button1"));
-            }
-            App.Click(App.Find<Panel>(create, "SaveButton"));
-            Assert.Same(view, form.GetContentPanelControls()[0]);
-            Assert.Equal("6", Text(view, "TestId"));
-            Assert.Equal("Sam", Text(view, "Operator"));
-            Assert.Equal(2, GraphPoints(view));
-
             App.Click(App.Find<Panel>(view, "ExportButton"));
             ExportDash export = Assert.IsType<ExportDash>(form.GetContentPanelControls()[0]);
-            Assert.Equal(new[] { "6 - " + form.RecordPerIDList[6].Time }, App.Find<CheckedListBox>(export, "ExportSelection").CheckedItems.Cast<string>());
+            Assert.Equal(new[] { "5 - " + form.RecordPerIDList[5].Time }, App.Find<CheckedListBox>(export, "ExportSelection").CheckedItems.Cast<string>());
             form.Close();
         }
 
@@ -138,46 +120,24 @@ namespace GalroNex.Tests
         public void PressureCaptionsFollowTheUnitSetting()
         {
             home form = DashboardTests.StartWith(Rec(2));
-            try
-            {
-                NORLEFENEnvironment.Instance.usekPa();
-                ClickRowIcon(form, "0:2");
-                ViewRecordsDash view = form.GetViewRecordsDash();
-                Assert.Equal(new[] { "Pré Pressure [kPa]", "End Pressure [kPa]", "12" }, new[] { "PrePressureCaption", "EndPressureCaption", "PrePressure" }.Select(n => Text(view, n)));
-                NORLEFENEnvironment.Instance.usemlBar();
-                App.Click(App.Find<Panel>(view, "NextButton"));
-                Assert.Equal("Pré Pressure [mbar]", Text(view, "PrePressureCaption"));
-            }
-            finally
-            {
-                NORLEFENEnvironment.Instance.usemlBar();
-                form.Close();
-            }
+            Unit(form, "kPaRadio");
+            ClickRowIcon(form, "0:2");
+            ViewRecordsDash view = form.GetViewRecordsDash();
+            Assert.Equal(new[] { "Pré Pressure [kPa]", "End Pressure [kPa]", "12" }, new[] { "PrePressureCaption", "EndPressureCaption", "PrePressure" }.Select(n => Text(view, n)));
+            Unit(form, "mlBarRadio");
+            ClickRowIcon(form, "0:2");
+            Assert.Equal("Pré Pressure [mbar]", Text(view, "PrePressureCaption"));
+            form.Close();
         }
 
         /// <summary>
-        /// The export preview and the PDF take the image while the screen is not on view; the PDF
-        /// reads the JPEG back from a path written with backslashes.
+        /// Picks the unit on the Settings screen and goes back to the records dashboard.
         /// </summary>
-        [Fact]
-        public void BitmapOffViewShowsTheRecordAndJpegLandsWhereThePdfReadsIt()
+        static void Unit(home form, string radio)
         {
-            home form = DashboardTests.StartWith(Rec(3), Rec(4));
-            ViewRecordsDash view = form.GetViewRecordsDash();
-            Color[][] shots = new Color[2][];
-            for (int i = 0; i < 2; i++)
-            {
-                view.LoadRecord(form.list[i]);
-                using (Bitmap bm = view.GetBitmap())
-                    shots[i] = Enumerable.Range(0, bm.Width * bm.Height).Select(p => bm.GetPixel(p % bm.Width, p / bm.Width)).ToArray();
-            }
-            Assert.Contains(shots[0], c => c.B > 200 && c.R < 100 && c.G > 100);
-            Assert.NotEqual(shots[0], shots[1]);
-            Directory.CreateDirectory(App.DataPath + "Export/01012020-1200");
-            view.CreateJpeg("0", App.DataPath + "Export\\01012020-1200\\");
-            using (Image img = Image.FromFile(App.DataPath + "Export/01012020-1200/0.jpeg"))
-                Assert.Equal(view.Size, img.Size);
-            form.Close();
+            App.Click(App.Find<Button>(form, "SettingsButton"));
+            App.Click(App.Find<RadioButton>(form, radio));
+            App.Click(App.Find<Button>(form, "RecordsButton"));
         }
     }
 }

@@ -284,7 +284,7 @@ namespace GalroNex.Designs.UserControls
 		/// <summary>
 		/// Reads a file that Export XML wrote and adds the records that are not there yet.
 		/// </summary>
-		public void ImportXml(string path)
+		private void ImportXml(string path)
 		{
 			List<RecordItem> items;
 			NORLEFENEnvironment.Instance.LoadXMlList(path, out items);
@@ -298,7 +298,7 @@ namespace GalroNex.Designs.UserControls
 				ImportRecordXml(path);
 		}
 
-		public void ImportRecordXml(string path)
+		private void ImportRecordXml(string path)
 		{
 			List<RecordItem> items;
 			NORLEFENEnvironment.Instance.LoadXMl(path, out items);
@@ -312,7 +312,7 @@ namespace GalroNex.Designs.UserControls
 				ExportXml(path);
 		}
 
-		public void ExportXml(string path)
+		private void ExportXml(string path)
 		{
 			try
 			{
