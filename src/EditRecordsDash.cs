@@ -34,10 +34,39 @@ namespace GalroNex
 		private VerticalLabel verticalLabel1;
 		private Label label17;
 		private Label Date;
-		private Label label6, label9, label11, label13;
-		private TextBox identifyer, Operator, Method, PrePressure, EndPressure, Temperature, FlowRate, Time, Status, BIFBT, FQF, NORLEFENResult, Softwareversion;
-		private TextBox SampleIdValue, KlantValue, MemoValue;
+		private Label label6;
+		private Label label9;
+		private Label label11;
+		private Label label13;
+		private TextBox identifyer;
+		private TextBox Operator;
+		private TextBox Method;
+		private TextBox PrePressure;
+		private TextBox EndPressure;
+		private TextBox Temperature;
+		private TextBox FlowRate;
+		private TextBox Time;
+		private TextBox Status;
+		private TextBox BIFBT;
+		private TextBox FQF;
+		private TextBox NORLEFENResult;
+		private TextBox Softwareversion;
+		private TextBox SampleIdValue;
+		private TextBox KlantValue;
+		private TextBox MemoValue;
+		private Label caption0;
+		private Label caption1;
+		private Label caption2;
+		private Label caption3;
 		private Label label2;
+		private Label caption5;
+		private Label caption6;
+		private Label caption7;
+		private Label caption8;
+		private Label caption9;
+		private Label caption10;
+		private Label caption11;
+		private Label caption12;
 		private CheckBox epNormal;
 		private CheckBox epVolume;
 		private Panel SaveButton;
@@ -207,28 +236,6 @@ namespace GalroNex
 		}
 
 		#region Component Designer generated code
-		private static Label Caption(string name, string text, int x, int y)
-		{
-			Label label = new Label();
-			label.AutoSize = true;
-			label.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
-			label.ForeColor = Color.FromArgb(43, 42, 41);
-			label.Location = new Point(x, y);
-			label.Name = name;
-			label.Text = text;
-			return label;
-		}
-
-		private TextBox Box(string name, int x, int y, int width)
-		{
-			TextBox box = new TextBox();
-			box.Location = new Point(x, y);
-			box.Name = name;
-			box.Size = new Size(width, 20);
-			box.TextChanged += new EventHandler(Value_TextChanged);
-			return box;
-		}
-
 		private void InitializeComponent()
 		{
 			ChartArea chartArea1 = new ChartArea();
@@ -248,6 +255,39 @@ namespace GalroNex
 			BackButton = new Panel();
 			pictureBox1 = new PictureBox();
 			pictureBox2 = new PictureBox();
+			identifyer = new TextBox();
+			Operator = new TextBox();
+			Method = new TextBox();
+			PrePressure = new TextBox();
+			EndPressure = new TextBox();
+			Temperature = new TextBox();
+			FlowRate = new TextBox();
+			Time = new TextBox();
+			Status = new TextBox();
+			BIFBT = new TextBox();
+			FQF = new TextBox();
+			NORLEFENResult = new TextBox();
+			Softwareversion = new TextBox();
+			caption0 = new Label();
+			caption1 = new Label();
+			caption2 = new Label();
+			caption3 = new Label();
+			label2 = new Label();
+			caption5 = new Label();
+			caption6 = new Label();
+			caption7 = new Label();
+			caption8 = new Label();
+			caption9 = new Label();
+			caption10 = new Label();
+			caption11 = new Label();
+			caption12 = new Label();
+			label6 = new Label();
+			label9 = new Label();
+			label11 = new Label();
+			label13 = new Label();
+			SampleIdValue = new TextBox();
+			KlantValue = new TextBox();
+			MemoValue = new TextBox();
 			BackPanel0.SuspendLayout();
 			BackPanel1.SuspendLayout();
 			BackPanel2.SuspendLayout();
@@ -259,25 +299,274 @@ namespace GalroNex
 			// BackPanel2: a caption and a box per field; the ID is shown only
 			// 
 			BackPanel2.BackColor = Color.White;
+			BackPanel2.Controls.Add(identifyer);
+			BackPanel2.Controls.Add(caption0);
+			BackPanel2.Controls.Add(Operator);
+			BackPanel2.Controls.Add(caption1);
+			BackPanel2.Controls.Add(Method);
+			BackPanel2.Controls.Add(caption2);
+			BackPanel2.Controls.Add(PrePressure);
+			BackPanel2.Controls.Add(caption3);
+			BackPanel2.Controls.Add(EndPressure);
+			BackPanel2.Controls.Add(label2);
+			BackPanel2.Controls.Add(Temperature);
+			BackPanel2.Controls.Add(caption5);
+			BackPanel2.Controls.Add(FlowRate);
+			BackPanel2.Controls.Add(caption6);
+			BackPanel2.Controls.Add(Time);
+			BackPanel2.Controls.Add(caption7);
+			BackPanel2.Controls.Add(Status);
+			BackPanel2.Controls.Add(caption8);
+			BackPanel2.Controls.Add(BIFBT);
+			BackPanel2.Controls.Add(caption9);
+			BackPanel2.Controls.Add(FQF);
+			BackPanel2.Controls.Add(caption10);
+			BackPanel2.Controls.Add(NORLEFENResult);
+			BackPanel2.Controls.Add(caption11);
+			BackPanel2.Controls.Add(Softwareversion);
+			BackPanel2.Controls.Add(caption12);
+			BackPanel2.Controls.Add(Date);
+			BackPanel2.Controls.Add(panel2);
 			BackPanel2.Location = new Point(26, 26);
 			BackPanel2.Name = "BackPanel2";
 			BackPanel2.Size = new Size(303, 350);
 			BackPanel2.TabIndex = 13;
-			string[] captions = { "Test ID", "Operator", "Method", "Pré Pressure", "End Pressure", "Temperature", "Flow", "Time ran", "Status", "Result Bias", "F-QF Value", "NORLEFEN Value", "Soft version" };
-			TextBox[] boxes = { identifyer = Box("identifyer", 165, 38, 115), Operator = Box("Operator", 165, 61, 115), Method = Box("Method", 165, 84, 115), PrePressure = Box("PrePressure", 165, 107, 115), EndPressure = Box("EndPressure", 165, 130, 115), Temperature = Box("Temperature", 165, 153, 115), FlowRate = Box("FlowRate", 165, 176, 115), Time = Box("Time", 165, 199, 115), Status = Box("Status", 165, 222, 115), BIFBT = Box("BIFBT", 165, 245, 115), FQF = Box("FQF", 165, 268, 115), NORLEFENResult = Box("NORLEFENResult", 165, 291, 115), Softwareversion = Box("Softwareversion", 165, 314, 115) };
-			Label[] captionLabels = new Label[captions.Length];
-			for (int i = 0; i < captions.Length; i++)
-			{
-				captionLabels[i] = Caption("caption" + i, captions[i], 3, 36 + 23 * i);
-				boxes[i].TabIndex = i;
-				BackPanel2.Controls.Add(boxes[i]);
-				BackPanel2.Controls.Add(captionLabels[i]);
-			}
-			label2 = captionLabels[4];
+			// 
+			// identifyer
+			// 
+			identifyer.Location = new Point(165, 38);
+			identifyer.Name = "identifyer";
 			identifyer.ReadOnly = true;
+			identifyer.Size = new Size(115, 20);
+			identifyer.TabIndex = 0;
 			identifyer.TabStop = false;
-			BackPanel2.Controls.Add(Date);
-			BackPanel2.Controls.Add(panel2);
+			identifyer.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption0
+			// 
+			caption0.AutoSize = true;
+			caption0.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption0.ForeColor = Color.FromArgb(43, 42, 41);
+			caption0.Location = new Point(3, 36);
+			caption0.Name = "caption0";
+			caption0.TabIndex = 1;
+			caption0.Text = "Test ID";
+			// 
+			// Operator
+			// 
+			Operator.Location = new Point(165, 61);
+			Operator.Name = "Operator";
+			Operator.Size = new Size(115, 20);
+			Operator.TabIndex = 1;
+			Operator.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption1
+			// 
+			caption1.AutoSize = true;
+			caption1.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption1.ForeColor = Color.FromArgb(43, 42, 41);
+			caption1.Location = new Point(3, 59);
+			caption1.Name = "caption1";
+			caption1.TabIndex = 2;
+			caption1.Text = "Operator";
+			// 
+			// Method
+			// 
+			Method.Location = new Point(165, 84);
+			Method.Name = "Method";
+			Method.Size = new Size(115, 20);
+			Method.TabIndex = 2;
+			Method.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption2
+			// 
+			caption2.AutoSize = true;
+			caption2.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption2.ForeColor = Color.FromArgb(43, 42, 41);
+			caption2.Location = new Point(3, 82);
+			caption2.Name = "caption2";
+			caption2.TabIndex = 3;
+			caption2.Text = "Method";
+			// 
+			// PrePressure
+			// 
+			PrePressure.Location = new Point(165, 107);
+			PrePressure.Name = "PrePressure";
+			PrePressure.Size = new Size(115, 20);
+			PrePressure.TabIndex = 3;
+			PrePressure.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption3
+			// 
+			caption3.AutoSize = true;
+			caption3.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption3.ForeColor = Color.FromArgb(43, 42, 41);
+			caption3.Location = new Point(3, 105);
+			caption3.Name = "caption3";
+			caption3.TabIndex = 4;
+			caption3.Text = "Pré Pressure";
+			// 
+			// EndPressure
+			// 
+			EndPressure.Location = new Point(165, 130);
+			EndPressure.Name = "EndPressure";
+			EndPressure.Size = new Size(115, 20);
+			EndPressure.TabIndex = 4;
+			EndPressure.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// label2
+			// 
+			label2.AutoSize = true;
+			label2.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label2.ForeColor = Color.FromArgb(43, 42, 41);
+			label2.Location = new Point(3, 128);
+			label2.Name = "label2";
+			label2.TabIndex = 5;
+			label2.Text = "End Pressure";
+			// 
+			// Temperature
+			// 
+			Temperature.Location = new Point(165, 153);
+			Temperature.Name = "Temperature";
+			Temperature.Size = new Size(115, 20);
+			Temperature.TabIndex = 5;
+			Temperature.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption5
+			// 
+			caption5.AutoSize = true;
+			caption5.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption5.ForeColor = Color.FromArgb(43, 42, 41);
+			caption5.Location = new Point(3, 151);
+			caption5.Name = "caption5";
+			caption5.TabIndex = 6;
+			caption5.Text = "Temperature";
+			// 
+			// FlowRate
+			// 
+			FlowRate.Location = new Point(165, 176);
+			FlowRate.Name = "FlowRate";
+			FlowRate.Size = new Size(115, 20);
+			FlowRate.TabIndex = 6;
+			FlowRate.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption6
+			// 
+			caption6.AutoSize = true;
+			caption6.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption6.ForeColor = Color.FromArgb(43, 42, 41);
+			caption6.Location = new Point(3, 174);
+			caption6.Name = "caption6";
+			caption6.TabIndex = 7;
+			caption6.Text = "Flow";
+			// 
+			// Time
+			// 
+			Time.Location = new Point(165, 199);
+			Time.Name = "Time";
+			Time.Size = new Size(115, 20);
+			Time.TabIndex = 7;
+			Time.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption7
+			// 
+			caption7.AutoSize = true;
+			caption7.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption7.ForeColor = Color.FromArgb(43, 42, 41);
+			caption7.Location = new Point(3, 197);
+			caption7.Name = "caption7";
+			caption7.TabIndex = 8;
+			caption7.Text = "Time ran";
+			// 
+			// Status
+			// 
+			Status.Location = new Point(165, 222);
+			Status.Name = "Status";
+			Status.Size = new Size(115, 20);
+			Status.TabIndex = 8;
+			Status.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption8
+			// 
+			caption8.AutoSize = true;
+			caption8.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption8.ForeColor = Color.FromArgb(43, 42, 41);
+			caption8.Location = new Point(3, 220);
+			caption8.Name = "caption8";
+			caption8.TabIndex = 9;
+			caption8.Text = "Status";
+			// 
+			// BIFBT
+			// 
+			BIFBT.Location = new Point(165, 245);
+			BIFBT.Name = "BIFBT";
+			BIFBT.Size = new Size(115, 20);
+			BIFBT.TabIndex = 9;
+			BIFBT.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption9
+			// 
+			caption9.AutoSize = true;
+			caption9.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption9.ForeColor = Color.FromArgb(43, 42, 41);
+			caption9.Location = new Point(3, 243);
+			caption9.Name = "caption9";
+			caption9.TabIndex = 10;
+			caption9.Text = "Result Bias";
+			// 
+			// FQF
+			// 
+			FQF.Location = new Point(165, 268);
+			FQF.Name = "FQF";
+			FQF.Size = new Size(115, 20);
+			FQF.TabIndex = 10;
+			FQF.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption10
+			// 
+			caption10.AutoSize = true;
+			caption10.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption10.ForeColor = Color.FromArgb(43, 42, 41);
+			caption10.Location = new Point(3, 266);
+			caption10.Name = "caption10";
+			caption10.TabIndex = 11;
+			caption10.Text = "F-QF Value";
+			// 
+			// NORLEFENResult
+			// 
+			NORLEFENResult.Location = new Point(165, 291);
+			NORLEFENResult.Name = "NORLEFENResult";
+			NORLEFENResult.Size = new Size(115, 20);
+			NORLEFENResult.TabIndex = 11;
+			NORLEFENResult.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption11
+			// 
+			caption11.AutoSize = true;
+			caption11.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption11.ForeColor = Color.FromArgb(43, 42, 41);
+			caption11.Location = new Point(3, 289);
+			caption11.Name = "caption11";
+			caption11.TabIndex = 12;
+			caption11.Text = "NORLEFEN Value";
+			// 
+			// Softwareversion
+			// 
+			Softwareversion.Location = new Point(165, 314);
+			Softwareversion.Name = "Softwareversion";
+			Softwareversion.Size = new Size(115, 20);
+			Softwareversion.TabIndex = 12;
+			Softwareversion.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// caption12
+			// 
+			caption12.AutoSize = true;
+			caption12.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			caption12.ForeColor = Color.FromArgb(43, 42, 41);
+			caption12.Location = new Point(3, 312);
+			caption12.Name = "caption12";
+			caption12.TabIndex = 13;
+			caption12.Text = "Soft version";
 			// 
 			// Date
 			// 
@@ -286,6 +575,7 @@ namespace GalroNex
 			Date.ForeColor = Color.FromArgb(43, 42, 41);
 			Date.Location = new Point(3, 3);
 			Date.Name = "Date";
+			Date.TabIndex = 14;
 			Date.Text = "10/02/19 23:06:30";
 			// 
 			// panel2
@@ -294,6 +584,7 @@ namespace GalroNex
 			panel2.Dock = DockStyle.Right;
 			panel2.Name = "panel2";
 			panel2.Size = new Size(10, 350);
+			panel2.TabIndex = 15;
 			// 
 			// BackPanel0: the graph
 			// 
@@ -347,20 +638,29 @@ namespace GalroNex
 			// BackPanel1: end pressure type, sample ID, customer and memo
 			// 
 			BackPanel1.BackColor = Color.White;
+			BackPanel1.Controls.Add(label6);
+			BackPanel1.Controls.Add(epNormal);
+			BackPanel1.Controls.Add(epVolume);
+			BackPanel1.Controls.Add(label9);
+			BackPanel1.Controls.Add(SampleIdValue);
+			BackPanel1.Controls.Add(label11);
+			BackPanel1.Controls.Add(KlantValue);
+			BackPanel1.Controls.Add(label13);
+			BackPanel1.Controls.Add(MemoValue);
+			BackPanel1.Controls.Add(panel6);
 			BackPanel1.Location = new Point(353, 287);
 			BackPanel1.Name = "BackPanel1";
 			BackPanel1.Size = new Size(401, 151);
 			BackPanel1.TabIndex = 17;
-			label6 = Caption("label6", "End Pressure Type", 3, 3);
-			label9 = Caption("label9", "Sample ID", 3, 29);
-			label11 = Caption("label11", "Customer", 3, 53);
-			label13 = Caption("label13", "Memo", 3, 77);
-			SampleIdValue = Box("SampleIdValue", 120, 31, 255);
-			KlantValue = Box("KlantValue", 120, 55, 255);
-			MemoValue = Box("MemoValue", 120, 79, 255);
-			MemoValue.Multiline = true;
-			MemoValue.Size = new Size(255, 62);
-			BackPanel1.Controls.AddRange(new Control[] { label6, epNormal, epVolume, label9, SampleIdValue, label11, KlantValue, label13, MemoValue, panel6 });
+			// 
+			// label6
+			// 
+			label6.AutoSize = true;
+			label6.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label6.ForeColor = Color.FromArgb(43, 42, 41);
+			label6.Location = new Point(3, 3);
+			label6.Name = "label6";
+			label6.Text = "End Pressure Type";
 			// 
 			// epNormal
 			// 
@@ -379,6 +679,55 @@ namespace GalroNex
 			epVolume.TabStop = false;
 			epVolume.Text = "mL";
 			epVolume.CheckedChanged += new EventHandler(epVolume_CheckedChanged);
+			// 
+			// label9
+			// 
+			label9.AutoSize = true;
+			label9.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label9.ForeColor = Color.FromArgb(43, 42, 41);
+			label9.Location = new Point(3, 29);
+			label9.Name = "label9";
+			label9.Text = "Sample ID";
+			// 
+			// SampleIdValue
+			// 
+			SampleIdValue.Location = new Point(120, 31);
+			SampleIdValue.Name = "SampleIdValue";
+			SampleIdValue.Size = new Size(255, 20);
+			SampleIdValue.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// label11
+			// 
+			label11.AutoSize = true;
+			label11.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label11.ForeColor = Color.FromArgb(43, 42, 41);
+			label11.Location = new Point(3, 53);
+			label11.Name = "label11";
+			label11.Text = "Customer";
+			// 
+			// KlantValue
+			// 
+			KlantValue.Location = new Point(120, 55);
+			KlantValue.Name = "KlantValue";
+			KlantValue.Size = new Size(255, 20);
+			KlantValue.TextChanged += new EventHandler(Value_TextChanged);
+			// 
+			// label13
+			// 
+			label13.AutoSize = true;
+			label13.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label13.ForeColor = Color.FromArgb(43, 42, 41);
+			label13.Location = new Point(3, 77);
+			label13.Name = "label13";
+			label13.Text = "Memo";
+			// 
+			// MemoValue
+			// 
+			MemoValue.Location = new Point(120, 79);
+			MemoValue.Multiline = true;
+			MemoValue.Name = "MemoValue";
+			MemoValue.Size = new Size(255, 62);
+			MemoValue.TextChanged += new EventHandler(Value_TextChanged);
 			// 
 			// panel6
 			// 

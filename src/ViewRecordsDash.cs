@@ -39,10 +39,47 @@ namespace GalroNex
 		private VerticalLabel verticalLabel1;
 		private Label label17;
 		private Label Date;
-		private Label label12, label10, label16, PrePressureCaption, EndPressureCaption, label7, label1, label27, label4, label14, label8, label3, label5, label9, label11, label13;
-		private Label TestId, Operator, Method, PrePressure, EndPressure, Temperature, FlowRate, Time, Status, BIFBT, FQF, NORLEFENResult, Softwareversion, SampleId, Klant, Memo;
-		private Panel BackButton, PreviousButton, NextButton, EditButton, ExportButton;
-		private Label PreviousText, NextText, EditText, ExportText;
+		private Label label12;
+		private Label label10;
+		private Label label16;
+		private Label PrePressureCaption;
+		private Label EndPressureCaption;
+		private Label label7;
+		private Label label1;
+		private Label label27;
+		private Label label4;
+		private Label label14;
+		private Label label8;
+		private Label label3;
+		private Label label5;
+		private Label label9;
+		private Label label11;
+		private Label label13;
+		private Label TestId;
+		private Label Operator;
+		private Label Method;
+		private Label PrePressure;
+		private Label EndPressure;
+		private Label Temperature;
+		private Label FlowRate;
+		private Label Time;
+		private Label Status;
+		private Label BIFBT;
+		private Label FQF;
+		private Label NORLEFENResult;
+		private Label Softwareversion;
+		private Label SampleId;
+		private Label Klant;
+		private Label Memo;
+		private Panel BackButton;
+		private Panel PreviousButton;
+		private Panel NextButton;
+		private Panel EditButton;
+		private Panel ExportButton;
+		private Label PreviousText;
+		private Label NextText;
+		private Label EditText;
+		private Label ExportText;
 		private PictureBox pictureBox2;
 		#endregion
 
@@ -208,39 +245,6 @@ namespace GalroNex
 		}
 
 		#region Component Designer generated code
-		private static void SetLabel(Label label, string name, string text, int x, int y, FontStyle style)
-		{
-			label.AutoSize = true;
-			label.Font = new Font("Microsoft Sans Serif", 12F, style, GraphicsUnit.Point, 0);
-			label.ForeColor = Color.FromArgb(43, 42, 41);
-			label.Location = new Point(x, y);
-			label.Name = name;
-			label.Text = text;
-		}
-
-		private static void SetButton(Panel button, Control content, string name, int x, EventHandler click)
-		{
-			button.BackColor = Color.White;
-			button.Controls.Add(content);
-			button.Location = new Point(x, 387);
-			button.Name = name;
-			button.Size = new Size(94, 51);
-			button.Click += click;
-			content.Click += click;
-		}
-
-		private static Label ButtonText(string name, string text)
-		{
-			Label label = new Label();
-			label.Dock = DockStyle.Fill;
-			label.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
-			label.ForeColor = Color.FromArgb(52, 51, 153);
-			label.Name = name;
-			label.Text = text;
-			label.TextAlign = ContentAlignment.MiddleCenter;
-			return label;
-		}
-
 		private void InitializeComponent()
 		{
 			ChartArea chartArea1 = new ChartArea();
@@ -260,10 +264,42 @@ namespace GalroNex
 			NextButton = new Panel();
 			EditButton = new Panel();
 			ExportButton = new Panel();
-			PreviousText = ButtonText("PreviousText", "Previous");
-			NextText = ButtonText("NextText", "Next");
-			EditText = ButtonText("EditText", "Edit");
-			ExportText = ButtonText("ExportText", "Export");
+			PreviousText = new Label();
+			NextText = new Label();
+			EditText = new Label();
+			ExportText = new Label();
+			label12 = new Label();
+			label10 = new Label();
+			label16 = new Label();
+			PrePressureCaption = new Label();
+			EndPressureCaption = new Label();
+			label7 = new Label();
+			label1 = new Label();
+			label27 = new Label();
+			label4 = new Label();
+			label14 = new Label();
+			label8 = new Label();
+			label3 = new Label();
+			label5 = new Label();
+			TestId = new Label();
+			Operator = new Label();
+			Method = new Label();
+			PrePressure = new Label();
+			EndPressure = new Label();
+			Temperature = new Label();
+			FlowRate = new Label();
+			Time = new Label();
+			Status = new Label();
+			BIFBT = new Label();
+			FQF = new Label();
+			NORLEFENResult = new Label();
+			Softwareversion = new Label();
+			label9 = new Label();
+			SampleId = new Label();
+			label11 = new Label();
+			Klant = new Label();
+			label13 = new Label();
+			Memo = new Label();
 			BackPanel0.SuspendLayout();
 			BackPanel1.SuspendLayout();
 			BackPanel2.SuspendLayout();
@@ -274,24 +310,259 @@ namespace GalroNex
 			// BackPanel2: the record's fields, a caption with its value right after it
 			// 
 			BackPanel2.BackColor = Color.White;
+			BackPanel2.Controls.Add(TestId);
+			BackPanel2.Controls.Add(label12);
+			BackPanel2.Controls.Add(Operator);
+			BackPanel2.Controls.Add(label10);
+			BackPanel2.Controls.Add(Method);
+			BackPanel2.Controls.Add(label16);
+			BackPanel2.Controls.Add(PrePressure);
+			BackPanel2.Controls.Add(PrePressureCaption);
+			BackPanel2.Controls.Add(EndPressure);
+			BackPanel2.Controls.Add(EndPressureCaption);
+			BackPanel2.Controls.Add(Temperature);
+			BackPanel2.Controls.Add(label7);
+			BackPanel2.Controls.Add(FlowRate);
+			BackPanel2.Controls.Add(label1);
+			BackPanel2.Controls.Add(Time);
+			BackPanel2.Controls.Add(label27);
+			BackPanel2.Controls.Add(Status);
+			BackPanel2.Controls.Add(label4);
+			BackPanel2.Controls.Add(BIFBT);
+			BackPanel2.Controls.Add(label14);
+			BackPanel2.Controls.Add(FQF);
+			BackPanel2.Controls.Add(label8);
+			BackPanel2.Controls.Add(NORLEFENResult);
+			BackPanel2.Controls.Add(label3);
+			BackPanel2.Controls.Add(Softwareversion);
+			BackPanel2.Controls.Add(label5);
+			BackPanel2.Controls.Add(Date);
+			BackPanel2.Controls.Add(panel2);
 			BackPanel2.Location = new Point(26, 26);
 			BackPanel2.Name = "BackPanel2";
 			BackPanel2.Size = new Size(303, 350);
 			BackPanel2.TabIndex = 13;
-			string[] captions = { "Test ID", "Operator", "Method", "Pré Pressure", "End Pressure", "Temperature", "Flow", "Time ran", "Status", "Result Bias", "F-QF Value", "NORLEFEN Value", "Soft version" };
-			string[] names = { "label12", "label10", "label16", "PrePressureCaption", "EndPressureCaption", "label7", "label1", "label27", "label4", "label14", "label8", "label3", "label5" };
-			string[] values = { "TestId", "Operator", "Method", "PrePressure", "EndPressure", "Temperature", "FlowRate", "Time", "Status", "BIFBT", "FQF", "NORLEFENResult", "Softwareversion" };
-			Label[] captionLabels = { label12 = new Label(), label10 = new Label(), label16 = new Label(), PrePressureCaption = new Label(), EndPressureCaption = new Label(), label7 = new Label(), label1 = new Label(), label27 = new Label(), label4 = new Label(), label14 = new Label(), label8 = new Label(), label3 = new Label(), label5 = new Label() };
-			Label[] valueLabels = { TestId = new Label(), Operator = new Label(), Method = new Label(), PrePressure = new Label(), EndPressure = new Label(), Temperature = new Label(), FlowRate = new Label(), Time = new Label(), Status = new Label(), BIFBT = new Label(), FQF = new Label(), NORLEFENResult = new Label(), Softwareversion = new Label() };
-			for (int i = 0; i < captions.Length; i++)
-			{
-				SetLabel(captionLabels[i], names[i], captions[i], 3, 36 + 23 * i, FontStyle.Bold);
-				SetLabel(valueLabels[i], values[i], "", 120, 36 + 23 * i, FontStyle.Regular);
-				BackPanel2.Controls.Add(valueLabels[i]);
-				BackPanel2.Controls.Add(captionLabels[i]);
-			}
-			BackPanel2.Controls.Add(Date);
-			BackPanel2.Controls.Add(panel2);
+			// 
+			// TestId
+			// 
+			TestId.AutoSize = true;
+			TestId.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			TestId.ForeColor = Color.FromArgb(43, 42, 41);
+			TestId.Location = new Point(120, 36);
+			TestId.Name = "TestId";
+			// 
+			// label12
+			// 
+			label12.AutoSize = true;
+			label12.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label12.ForeColor = Color.FromArgb(43, 42, 41);
+			label12.Location = new Point(3, 36);
+			label12.Name = "label12";
+			label12.Text = "Test ID";
+			// 
+			// Operator
+			// 
+			Operator.AutoSize = true;
+			Operator.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Operator.ForeColor = Color.FromArgb(43, 42, 41);
+			Operator.Location = new Point(120, 59);
+			Operator.Name = "Operator";
+			// 
+			// label10
+			// 
+			label10.AutoSize = true;
+			label10.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label10.ForeColor = Color.FromArgb(43, 42, 41);
+			label10.Location = new Point(3, 59);
+			label10.Name = "label10";
+			label10.Text = "Operator";
+			// 
+			// Method
+			// 
+			Method.AutoSize = true;
+			Method.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Method.ForeColor = Color.FromArgb(43, 42, 41);
+			Method.Location = new Point(120, 82);
+			Method.Name = "Method";
+			// 
+			// label16
+			// 
+			label16.AutoSize = true;
+			label16.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label16.ForeColor = Color.FromArgb(43, 42, 41);
+			label16.Location = new Point(3, 82);
+			label16.Name = "label16";
+			label16.Text = "Method";
+			// 
+			// PrePressure
+			// 
+			PrePressure.AutoSize = true;
+			PrePressure.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			PrePressure.ForeColor = Color.FromArgb(43, 42, 41);
+			PrePressure.Location = new Point(120, 105);
+			PrePressure.Name = "PrePressure";
+			// 
+			// PrePressureCaption
+			// 
+			PrePressureCaption.AutoSize = true;
+			PrePressureCaption.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			PrePressureCaption.ForeColor = Color.FromArgb(43, 42, 41);
+			PrePressureCaption.Location = new Point(3, 105);
+			PrePressureCaption.Name = "PrePressureCaption";
+			PrePressureCaption.Text = "Pré Pressure";
+			// 
+			// EndPressure
+			// 
+			EndPressure.AutoSize = true;
+			EndPressure.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			EndPressure.ForeColor = Color.FromArgb(43, 42, 41);
+			EndPressure.Location = new Point(120, 128);
+			EndPressure.Name = "EndPressure";
+			// 
+			// EndPressureCaption
+			// 
+			EndPressureCaption.AutoSize = true;
+			EndPressureCaption.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			EndPressureCaption.ForeColor = Color.FromArgb(43, 42, 41);
+			EndPressureCaption.Location = new Point(3, 128);
+			EndPressureCaption.Name = "EndPressureCaption";
+			EndPressureCaption.Text = "End Pressure";
+			// 
+			// Temperature
+			// 
+			Temperature.AutoSize = true;
+			Temperature.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Temperature.ForeColor = Color.FromArgb(43, 42, 41);
+			Temperature.Location = new Point(120, 151);
+			Temperature.Name = "Temperature";
+			// 
+			// label7
+			// 
+			label7.AutoSize = true;
+			label7.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label7.ForeColor = Color.FromArgb(43, 42, 41);
+			label7.Location = new Point(3, 151);
+			label7.Name = "label7";
+			label7.Text = "Temperature";
+			// 
+			// FlowRate
+			// 
+			FlowRate.AutoSize = true;
+			FlowRate.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			FlowRate.ForeColor = Color.FromArgb(43, 42, 41);
+			FlowRate.Location = new Point(120, 174);
+			FlowRate.Name = "FlowRate";
+			// 
+			// label1
+			// 
+			label1.AutoSize = true;
+			label1.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label1.ForeColor = Color.FromArgb(43, 42, 41);
+			label1.Location = new Point(3, 174);
+			label1.Name = "label1";
+			label1.Text = "Flow";
+			// 
+			// Time
+			// 
+			Time.AutoSize = true;
+			Time.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Time.ForeColor = Color.FromArgb(43, 42, 41);
+			Time.Location = new Point(120, 197);
+			Time.Name = "Time";
+			// 
+			// label27
+			// 
+			label27.AutoSize = true;
+			label27.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label27.ForeColor = Color.FromArgb(43, 42, 41);
+			label27.Location = new Point(3, 197);
+			label27.Name = "label27";
+			label27.Text = "Time ran";
+			// 
+			// Status
+			// 
+			Status.AutoSize = true;
+			Status.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Status.ForeColor = Color.FromArgb(43, 42, 41);
+			Status.Location = new Point(120, 220);
+			Status.Name = "Status";
+			// 
+			// label4
+			// 
+			label4.AutoSize = true;
+			label4.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label4.ForeColor = Color.FromArgb(43, 42, 41);
+			label4.Location = new Point(3, 220);
+			label4.Name = "label4";
+			label4.Text = "Status";
+			// 
+			// BIFBT
+			// 
+			BIFBT.AutoSize = true;
+			BIFBT.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			BIFBT.ForeColor = Color.FromArgb(43, 42, 41);
+			BIFBT.Location = new Point(120, 243);
+			BIFBT.Name = "BIFBT";
+			// 
+			// label14
+			// 
+			label14.AutoSize = true;
+			label14.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label14.ForeColor = Color.FromArgb(43, 42, 41);
+			label14.Location = new Point(3, 243);
+			label14.Name = "label14";
+			label14.Text = "Result Bias";
+			// 
+			// FQF
+			// 
+			FQF.AutoSize = true;
+			FQF.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			FQF.ForeColor = Color.FromArgb(43, 42, 41);
+			FQF.Location = new Point(120, 266);
+			FQF.Name = "FQF";
+			// 
+			// label8
+			// 
+			label8.AutoSize = true;
+			label8.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label8.ForeColor = Color.FromArgb(43, 42, 41);
+			label8.Location = new Point(3, 266);
+			label8.Name = "label8";
+			label8.Text = "F-QF Value";
+			// 
+			// NORLEFENResult
+			// 
+			NORLEFENResult.AutoSize = true;
+			NORLEFENResult.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			NORLEFENResult.ForeColor = Color.FromArgb(43, 42, 41);
+			NORLEFENResult.Location = new Point(120, 289);
+			NORLEFENResult.Name = "NORLEFENResult";
+			// 
+			// label3
+			// 
+			label3.AutoSize = true;
+			label3.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label3.ForeColor = Color.FromArgb(43, 42, 41);
+			label3.Location = new Point(3, 289);
+			label3.Name = "label3";
+			label3.Text = "NORLEFEN Value";
+			// 
+			// Softwareversion
+			// 
+			Softwareversion.AutoSize = true;
+			Softwareversion.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Softwareversion.ForeColor = Color.FromArgb(43, 42, 41);
+			Softwareversion.Location = new Point(120, 312);
+			Softwareversion.Name = "Softwareversion";
+			// 
+			// label5
+			// 
+			label5.AutoSize = true;
+			label5.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label5.ForeColor = Color.FromArgb(43, 42, 41);
+			label5.Location = new Point(3, 312);
+			label5.Name = "label5";
+			label5.Text = "Soft version";
 			// 
 			// Date
 			// 
@@ -365,20 +636,68 @@ namespace GalroNex
 			// BackPanel1: sample ID, customer and memo
 			// 
 			BackPanel1.BackColor = Color.White;
+			BackPanel1.Controls.Add(SampleId);
+			BackPanel1.Controls.Add(label9);
+			BackPanel1.Controls.Add(Klant);
+			BackPanel1.Controls.Add(label11);
+			BackPanel1.Controls.Add(Memo);
+			BackPanel1.Controls.Add(label13);
+			BackPanel1.Controls.Add(panel6);
 			BackPanel1.Location = new Point(353, 287);
 			BackPanel1.Name = "BackPanel1";
 			BackPanel1.Size = new Size(401, 90);
 			BackPanel1.TabIndex = 17;
-			SetLabel(label9 = new Label(), "label9", "Sample ID", 3, 3, FontStyle.Bold);
-			SetLabel(SampleId = new Label(), "SampleId", "", 100, 3, FontStyle.Regular);
-			SetLabel(label11 = new Label(), "label11", "Customer", 3, 24, FontStyle.Bold);
-			SetLabel(Klant = new Label(), "Klant", "", 100, 24, FontStyle.Regular);
-			SetLabel(label13 = new Label(), "label13", "Memo", 3, 45, FontStyle.Bold);
-			SetLabel(Memo = new Label(), "Memo", "", 100, 45, FontStyle.Regular);
-			Memo.AutoSize = false;
+			// 
+			// SampleId
+			// 
+			SampleId.AutoSize = true;
+			SampleId.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			SampleId.ForeColor = Color.FromArgb(43, 42, 41);
+			SampleId.Location = new Point(100, 3);
+			SampleId.Name = "SampleId";
+			// 
+			// label9
+			// 
+			label9.AutoSize = true;
+			label9.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label9.ForeColor = Color.FromArgb(43, 42, 41);
+			label9.Location = new Point(3, 3);
+			label9.Name = "label9";
+			label9.Text = "Sample ID";
+			// 
+			// Klant
+			// 
+			Klant.AutoSize = true;
+			Klant.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Klant.ForeColor = Color.FromArgb(43, 42, 41);
+			Klant.Location = new Point(100, 24);
+			Klant.Name = "Klant";
+			// 
+			// label11
+			// 
+			label11.AutoSize = true;
+			label11.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label11.ForeColor = Color.FromArgb(43, 42, 41);
+			label11.Location = new Point(3, 24);
+			label11.Name = "label11";
+			label11.Text = "Customer";
+			// 
+			// Memo
+			// 
 			Memo.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Memo.ForeColor = Color.FromArgb(43, 42, 41);
+			Memo.Location = new Point(100, 45);
+			Memo.Name = "Memo";
 			Memo.Size = new Size(310, 42);
-			BackPanel1.Controls.AddRange(new Control[] { SampleId, label9, Klant, label11, Memo, label13, panel6 });
+			// 
+			// label13
+			// 
+			label13.AutoSize = true;
+			label13.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			label13.ForeColor = Color.FromArgb(43, 42, 41);
+			label13.Location = new Point(3, 45);
+			label13.Name = "label13";
+			label13.Text = "Memo";
 			// 
 			// panel6
 			// 
@@ -395,14 +714,92 @@ namespace GalroNex
 			pictureBox2.Size = new Size(45, 45);
 			pictureBox2.SizeMode = PictureBoxSizeMode.StretchImage;
 			pictureBox2.TabStop = false;
+			pictureBox2.Click += new EventHandler(BackFunc_Click);
 			// 
-			// Buttons
+			// PreviousText
 			// 
-			SetButton(BackButton, pictureBox2, "BackButton", 26, BackFunc_Click);
-			SetButton(PreviousButton, PreviousText, "PreviousButton", 130, PreviousFunc_Click);
-			SetButton(NextButton, NextText, "NextButton", 235, NextFunc_Click);
-			SetButton(EditButton, EditText, "EditButton", 556, EditFunc_Click);
-			SetButton(ExportButton, ExportText, "ExportButton", 660, ExportFunc_Click);
+			PreviousText.Dock = DockStyle.Fill;
+			PreviousText.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			PreviousText.ForeColor = Color.FromArgb(52, 51, 153);
+			PreviousText.Name = "PreviousText";
+			PreviousText.Text = "Previous";
+			PreviousText.TextAlign = ContentAlignment.MiddleCenter;
+			PreviousText.Click += new EventHandler(PreviousFunc_Click);
+			// 
+			// NextText
+			// 
+			NextText.Dock = DockStyle.Fill;
+			NextText.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			NextText.ForeColor = Color.FromArgb(52, 51, 153);
+			NextText.Name = "NextText";
+			NextText.Text = "Next";
+			NextText.TextAlign = ContentAlignment.MiddleCenter;
+			NextText.Click += new EventHandler(NextFunc_Click);
+			// 
+			// EditText
+			// 
+			EditText.Dock = DockStyle.Fill;
+			EditText.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			EditText.ForeColor = Color.FromArgb(52, 51, 153);
+			EditText.Name = "EditText";
+			EditText.Text = "Edit";
+			EditText.TextAlign = ContentAlignment.MiddleCenter;
+			EditText.Click += new EventHandler(EditFunc_Click);
+			// 
+			// ExportText
+			// 
+			ExportText.Dock = DockStyle.Fill;
+			ExportText.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
+			ExportText.ForeColor = Color.FromArgb(52, 51, 153);
+			ExportText.Name = "ExportText";
+			ExportText.Text = "Export";
+			ExportText.TextAlign = ContentAlignment.MiddleCenter;
+			ExportText.Click += new EventHandler(ExportFunc_Click);
+			// 
+			// BackButton
+			// 
+			BackButton.BackColor = Color.White;
+			BackButton.Controls.Add(pictureBox2);
+			BackButton.Location = new Point(26, 387);
+			BackButton.Name = "BackButton";
+			BackButton.Size = new Size(94, 51);
+			BackButton.Click += new EventHandler(BackFunc_Click);
+			// 
+			// PreviousButton
+			// 
+			PreviousButton.BackColor = Color.White;
+			PreviousButton.Controls.Add(PreviousText);
+			PreviousButton.Location = new Point(130, 387);
+			PreviousButton.Name = "PreviousButton";
+			PreviousButton.Size = new Size(94, 51);
+			PreviousButton.Click += new EventHandler(PreviousFunc_Click);
+			// 
+			// NextButton
+			// 
+			NextButton.BackColor = Color.White;
+			NextButton.Controls.Add(NextText);
+			NextButton.Location = new Point(235, 387);
+			NextButton.Name = "NextButton";
+			NextButton.Size = new Size(94, 51);
+			NextButton.Click += new EventHandler(NextFunc_Click);
+			// 
+			// EditButton
+			// 
+			EditButton.BackColor = Color.White;
+			EditButton.Controls.Add(EditText);
+			EditButton.Location = new Point(556, 387);
+			EditButton.Name = "EditButton";
+			EditButton.Size = new Size(94, 51);
+			EditButton.Click += new EventHandler(EditFunc_Click);
+			// 
+			// ExportButton
+			// 
+			ExportButton.BackColor = Color.White;
+			ExportButton.Controls.Add(ExportText);
+			ExportButton.Location = new Point(660, 387);
+			ExportButton.Name = "ExportButton";
+			ExportButton.Size = new Size(94, 51);
+			ExportButton.Click += new EventHandler(ExportFunc_Click);
 			// 
 			// ViewRecordsDash
 			// 
