@@ -85,7 +85,7 @@ namespace GalroNex
 			{
 				// The region uses the panel size at the time of the call, so it must be applied
 				// again if the panel is resized.
-				Panel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
+				Panel.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
 			}
 		}
 		public CreateRecordsDash()

@@ -78,7 +78,7 @@ namespace GalroNex
 		private void RoundCorners(Panel Panel, int Size)
 		{
 			if (Panel != null)
-				Panel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
+				Panel.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
 		}
 
 		public EditRecordsDash()

@@ -213,7 +213,7 @@ namespace GalroNex
 			if (InvokeRequired)
 				Invoke(new SafeCallRoundDelegate(RoundCornersSafe), panel, size);
 			else
-				panel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, panel.Width, panel.Height, size, size));
+				panel.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, panel.Width, panel.Height, size, size));
 		}
 
 		private void home_FormClosing(object sender, FormClosingEventArgs e)

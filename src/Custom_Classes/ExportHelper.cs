@@ -156,7 +156,9 @@ namespace GalroNex.Custom_Classes
 
                     var dateCellStyle = workbook.CreateCellStyle();
                     dateCellStyle.DataFormat = workbook.CreateDataFormat().GetFormat("yyyy/mm/dd");
-                    WriteStyle(sheet1, 0, 4, dateCellStyle);
+                    // The dates are in column 0, on every record row.
+                    for (int dateRow = 1; dateRow < row; dateRow++)
+                        WriteStyle(sheet1, 0, dateRow, dateCellStyle);
 
                     // FileMode.Create replaces an existing file of the same name.
                     using (var fileData = new FileStream(filePath, FileMode.Create))

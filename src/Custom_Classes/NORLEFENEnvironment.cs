@@ -169,8 +169,15 @@ namespace GalroNex.Custom_Classes
                     string tmpWord = word;
                     while (tmpWord.Length > maxLineLength)
                     {
-                        int length = Math.Max(1, maxLineLength - tempLine.Length);
-                        tempLine = string.Join(" ", tempLine, tmpWord.Substring(0, length));
+                        // On a line that holds text the joining space takes a place too; a line
+                        // with no room left for it is ended first.
+                        if (tempLine.Length > 0 && tempLine.Length + 1 >= maxLineLength)
+                        {
+                            sb.AppendLine(tempLine);
+                            tempLine = string.Empty;
+                        }
+                        int length = Math.Max(1, tempLine.Length > 0 ? maxLineLength - tempLine.Length - 1 : maxLineLength);
+                        tempLine = tempLine.Length > 0 ? string.Join(" ", tempLine, tmpWord.Substring(0, length)) : tmpWord.Substring(0, length);
                         sb.AppendLine(tempLine);
                         tmpWord = tmpWord.Substring(length);
                         tempLine = string.Empty;
@@ -179,7 +186,7 @@ namespace GalroNex.Custom_Classes
                     continue;
                 }
 
-                if (tempLine.Length + word.Length > maxLineLength)
+                if (tempLine.Length > 0 && tempLine.Length + 1 + word.Length > maxLineLength)
                 {
                     sb.AppendLine(tempLine);
                     tempLine = string.Empty;
@@ -200,6 +207,17 @@ namespace GalroNex.Custom_Classes
             // after the label's text.
             Point point = new Point(label.Location.X + label.Size.Width, label.Location.Y);
             return point;
+        }
+
+        /// <summary>
+        /// The region of a GDI region handle, such as CreateRoundRectRgn returns. FromHrgn copies
+        /// the region, so the handle is released here.
+        /// </summary>
+        public Region RegionFromHrgn(IntPtr hrgn)
+        {
+            Region region = Region.FromHrgn(hrgn);
+            region.ReleaseHrgn(hrgn);
+            return region;
         }
 
         /// <summary>
@@ -406,12 +424,14 @@ namespace GalroNex.Custom_Classes
             items = new List<RecordItem>();
             try
             {
-                FileStream fs = File.OpenRead(path);
-                System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(RecordItem));               
-                RecordItem item = null;
-                item = (RecordItem)serializer.ReadObject(fs);
-                items.Add(item);
-                fs.Close();
+                // The file is closed also when it cannot be read.
+                using (FileStream fs = File.OpenRead(path))
+                {
+                    System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(RecordItem));               
+                    RecordItem item = null;
+                    item = (RecordItem)serializer.ReadObject(fs);
+                    items.Add(item);
+                }
             }
             catch
             {
@@ -447,9 +467,9 @@ namespace GalroNex.Custom_Classes
                         // partly written.
                         RecordItem it = (RecordItem)o;
                         // One row per record with no header row. Text fields are wrapped in single
-                        // quotes and the chart list comes last, '$'-joined. Numbers and Time use
-                        // the current culture. This column order has to stay identical in
-                        // WriteCSVList.
+                        // quotes and the chart list comes last, '$'-joined. Every field is stored
+                        // as text and written as it is, whatever the culture. This column order
+                        // has to stay identical in WriteCSVList.
                         string line =
                             it.ID.ToString() + "," +
                             it.Time.ToString().Trim() + "," +
@@ -606,7 +626,7 @@ namespace GalroNex.Custom_Classes
         public void LoadRecords(List<RecordItem> data, string errorMessage = "", string infoMessage = "")
         {
             // succes counts records added to memory, including records whose save returned false.
-            // success turns false once any save returns false.
+            // success turns false once any save returns false or throws.
             int succes = 0;
             bool success = true;
             foreach (RecordItem newItem in data)
@@ -622,9 +642,9 @@ namespace GalroNex.Custom_Classes
                     }
                     catch (Exception e)
                     {
-                        // A save exception is only logged. It does not clear success, and the
-                        // record is still added in memory.
+                        // A save exception counts as a failed save.
                         Console.WriteLine(e);
+                        success = false;
                     }
 
                     if (!instance.GetFormManager().list.Contains(newItem))
@@ -669,6 +689,7 @@ namespace GalroNex.Custom_Classes
                     catch (Exception e)
                     {
                         Console.WriteLine(e);
+                        success = false;
                     }
 
                     if (!instance.GetFormManager().list.Contains(newItem))

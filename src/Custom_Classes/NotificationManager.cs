@@ -28,8 +28,10 @@ namespace GalroNex.Custom_Classes
                 BalloonTipText = desc,
             };
             icon.ShowBalloonTip(showTime);
-            // Kept so DisposeNotifications can remove the tray icon later.
-            notifications.Add(icon);
+            // Kept so DisposeNotifications can remove the tray icon later. Each balloon runs on
+            // its own thread, so the list is locked.
+            lock (notifications)
+                notifications.Add(icon);
 
         }
 
@@ -56,9 +58,12 @@ namespace GalroNex.Custom_Classes
         }
         public static void DisposeNotifications()
         {
-            foreach (NotifyIcon icon in notifications)
-                icon.Dispose();
-            notifications.Clear();
+            lock (notifications)
+            {
+                foreach (NotifyIcon icon in notifications)
+                    icon.Dispose();
+                notifications.Clear();
+            }
         }
         public static void SendBubbleNotification(string title, string desc, int showSec)
         {
@@ -127,8 +132,10 @@ namespace GalroNex.Custom_Classes
 
         }
         /// <summary>
-        /// One-shot timer. Without a SynchronizingObject, Elapsed runs on a thread-pool thread,
-        /// which is why panel changes go through the Safe and Invoke methods.
+        /// One-shot timer. Its SynchronizingObject, the main form, runs Elapsed on the UI thread
+        /// once the form has a window, so the panel list and PanelByTimer are only touched there.
+        /// Before that Elapsed runs on a thread-pool thread, which is why panel changes still go
+        /// through the Safe and Invoke methods.
         /// </summary>
         private void SetTimer(int sec, Panel panel)
         {
@@ -136,6 +143,7 @@ namespace GalroNex.Custom_Classes
             System.Timers.Timer aTimer = new System.Timers.Timer(sec * 1000);
             // Hook up the Elapsed event for the timer. 
             aTimer.Elapsed += OnTimedEvent;
+            aTimer.SynchronizingObject = NORLEFENEnvironment.Instance.GetFormManager();
             aTimer.AutoReset = false;
             aTimer.Enabled = true;
             NORLEFENEnvironment.Instance.GetNotifications().Add(panel);
@@ -151,6 +159,8 @@ namespace GalroNex.Custom_Classes
             aTimer.Enabled = false;
             Panel panel;
             PanelByTimer.TryGetValue(aTimer, out panel);
+            PanelByTimer.Remove(aTimer);
+            aTimer.Dispose();
             int y = int.Parse(panel.Name);
             int doNotify = 0;
             NORLEFENEnvironment.Instance.GetNotifications().Remove(panel);
@@ -160,12 +170,12 @@ namespace GalroNex.Custom_Classes
             {                  
                 try
                 {
-                    // Running bottom edge including this panel. UpdatePanel subtracts 80, so
-                    // 70-high panels land at 0, 80, 160 and so on.
-                    doNotify += p.Size.Height + PANEL_HEIGHT_PADDING;
+                    // Running top edge of this panel: the heights and padding of the panels
+                    // above it, so 70-high panels land at 0, 80, 160 and so on.
                     int z = int.Parse(p.Name);
                     if (z > y)                    
                       UpdatePanel(p, doNotify);                    
+                    doNotify += p.Size.Height + PANEL_HEIGHT_PADDING;
                 }catch(Exception err)
                 {
                     Console.WriteLine(err.Message);
@@ -181,8 +191,8 @@ namespace GalroNex.Custom_Classes
 
         }
         /// <summary>
-        /// PanelNum is the running bottom offset, not an index. Invoke blocks the timer thread
-        /// until the move is done.
+        /// PanelNum is the panel's new top, not an index. Invoke blocks the timer thread until the
+        /// move is done.
         /// </summary>
         public void UpdatePanel(Panel panel, int PanelNum)
         {
@@ -193,7 +203,7 @@ namespace GalroNex.Custom_Classes
             }
             else
             {                
-                panel.Location = new Point(panel.Location.X, PanelNum - 80);
+                panel.Location = new Point(panel.Location.X, PanelNum);
             }
         }
 

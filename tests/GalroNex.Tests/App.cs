@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalroNex;
@@ -62,6 +63,30 @@ namespace GalroNex.Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
             Pump();
+        }
+
+        /// <summary>
+        /// Answers the file dialog that click opens (Mono's own dialog): types path as the file name
+        /// and presses its Save or Open button, or with no path presses Cancel.
+        /// </summary>
+        public static void Answer(string path, Action click)
+        {
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                object owner = dialog.GetType().GetField("owner", flags).GetValue(dialog);
+                if (path != null)
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
+                Click((Button)typeof(FileDialog).GetField(path != null ? "openSaveButton" : "cancelButton", flags).GetValue(owner));
+            };
+            timer.Start();
+            click();
+            timer.Dispose();
         }
     }
 }

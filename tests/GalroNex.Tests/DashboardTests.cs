@@ -92,6 +92,16 @@ namespace GalroNex.Tests
             Assert.Equal(new[] { "3", "2", "1" }, Drawn(form));
         }
 
+        /// <summary>
+        /// The text box right under a caption of the graph boxes, as a user finds it.
+        /// </summary>
+        private static TextBox Under(Control screen, string caption)
+        {
+            Control panel = App.Find<TextBox>(screen, "gdY").Parent;
+            Label label = panel.Controls.OfType<Label>().Single(l => l.Text == caption);
+            return panel.Controls.OfType<TextBox>().Where(t => t.Top > label.Top && Math.Abs(t.Left - label.Left) < 10).OrderBy(t => t.Top).First();
+        }
+
         [Fact]
         public void CreatedRecordIsStillThereAfterARestart()
         {
@@ -110,8 +120,9 @@ namespace GalroNex.Tests
             App.Find<TextBox>(create, "BIFBT").Text = "2";
             App.Find<TextBox>(create, "FQF").Text = "3";
             App.Find<TextBox>(create, "NORLEFENResult").Text = "7";
-            App.Find<TextBox>(create, "gdY").Text = "800";
-            App.Find<TextBox>(create, "gdX").Text = "120";
+            // Each graph value goes into the box under its axis caption.
+            Under(create, "Graph Data y-Axis").Text = "800";
+            Under(create, "Graph Data x-Axis").Text = "120";
             App.Click(App.Find<Button>(create, "button1"));
             App.Click(App.Find<Panel>(create, "BackButton"));
             Assert.StartsWith("Modifications have not been saved yet", LastNotification());
@@ -190,10 +201,13 @@ namespace GalroNex.Tests
         {
             home form = StartWith(Enumerable.Range(1, 40).Select(i => Record(i)).ToArray());
             ListView records = App.Find<ListView>(form, "RecordsList");
+            PictureBox[] shown = App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().ToArray();
             ScrollBar bar = (ScrollBar)typeof(ListView).GetField("v_scroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(records);
             bar.Value = bar.Maximum / 2;
             App.Pump();
             Assert.NotEqual(0, records.TopItem.Index);
+            // The icons of the rows scrolled away are released, not only taken off.
+            Assert.All(shown, icon => Assert.True(icon.IsDisposed));
             Assert.Equal("0:" + records.TopItem.Text, App.Find<ListView>(form, "listView1").Controls.OfType<PictureBox>().First().Text);
         }
 

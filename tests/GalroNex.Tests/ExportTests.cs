@@ -126,7 +126,10 @@ namespace GalroNex.Tests
         public void CsvHasOneLinePerRecordInColumnOrder()
         {
             Open();
-            Export("CSV", Folder(), 0, 1);
+            App.Find<TextBox>(dash, "notPrinterText").Text = Folder();
+            // A cancelled folder dialog keeps the chosen folder.
+            App.Answer(null, () => App.Click(App.Find<Button>(dash, "notPrinterButton")));
+            Export("CSV", null, 0, 1);
             string csv = Assert.Single(Files("*.csv"));
             Assert.Matches(@"^Records-\d{8}-\d{6}\.csv$", Path.GetFileName(csv));
             string[] lines = File.ReadAllLines(csv);

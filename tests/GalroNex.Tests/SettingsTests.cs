@@ -95,22 +95,22 @@ namespace GalroNex.Tests
         {
             home form = StartWithRecords(1, 2);
             string file = App.DataPath + "records.xml";
-            Answer(file, () => Press(form, "ExportXmlButton"));
+            App.Answer(file, () => Press(form, "ExportXmlButton"));
             Assert.True(Said("The XML export has been written to"));
             form.Close();
 
             form = Settings(App.Start());
-            Answer(file, () => Press(form, "ImportXmlButton"));
+            App.Answer(file, () => Press(form, "ImportXmlButton"));
             Assert.Equal(new[] { 1, 2 }, form.list.Select(r => r.ID));
             Assert.Equal(new[] { 1, 2 }, SQLiteDataAcces.Instance.GetRecords().Select(r => r.ID));
             Assert.True(Said("2 records have been imported."));
 
-            Answer(file, () => Press(form, "ImportXmlButton"));
+            App.Answer(file, () => Press(form, "ImportXmlButton"));
             Assert.True(Said("Record 1, already exists!") && Said("Record 2, already exists!"));
             Assert.Equal(2, SQLiteDataAcces.Instance.GetRecords().Count);
 
             File.WriteAllText(App.DataPath + "other.xml", "<list><item>1</item></list>");
-            Answer(App.DataPath + "other.xml", () => Press(form, "ImportXmlButton"));
+            App.Answer(App.DataPath + "other.xml", () => Press(form, "ImportXmlButton"));
             Assert.True(Said("We encouterd an error on reading your file."));
             Assert.Equal(2, form.list.Count);
             Assert.Equal(2, SQLiteDataAcces.Instance.GetRecords().Count);
@@ -122,7 +122,7 @@ namespace GalroNex.Tests
         {
             home form = StartWithRecords(3, 4);
             string xls = App.DataPath + "records.xls";
-            Answer(xls, () => Press(form, "ExcelButton"));
+            App.Answer(xls, () => Press(form, "ExcelButton"));
             using (FileStream stream = File.OpenRead(xls))
             {
                 ISheet sheet = new HSSFWorkbook(stream).GetSheet("Records");
@@ -134,7 +134,7 @@ namespace GalroNex.Tests
             Assert.True(Said("The Excel export has been written to"));
 
             string sql = App.DataPath + "records.sql";
-            Answer(sql, () => Press(form, "SqlButton"));
+            App.Answer(sql, () => Press(form, "SqlButton"));
             string script = File.ReadAllText(sql);
             Assert.Contains("CREATE DATABASE LabRecords;", script);
             Assert.Contains("CREATE TABLE `Records`", script);
@@ -194,29 +194,6 @@ namespace GalroNex.Tests
             return NORLEFENEnvironment.Instance.GetNotifications().ToArray()
                 .SelectMany(p => p.Controls.OfType<Label>())
                 .Any(l => string.Join(" ", l.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)).Contains(text));
-        }
-
-        /// <summary>
-        /// Answers the file dialog that click opens: types path as the file name and presses its
-        /// Save or Open button (Mono's own dialog).
-        /// </summary>
-        private static void Answer(string path, Action click)
-        {
-            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (sender, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                object owner = dialog.GetType().GetField("owner", flags).GetValue(dialog);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
-                App.Click((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(owner));
-            };
-            timer.Start();
-            click();
-            timer.Dispose();
         }
     }
 }

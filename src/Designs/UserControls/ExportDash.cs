@@ -55,7 +55,7 @@ namespace GalroNex.Designs.UserControls
         private void RoundCorners(Panel Panel, int Size)
         {
             if (Panel!=null)
-                Panel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
+                Panel.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
         }
 
         /// <summary>
@@ -107,19 +107,23 @@ namespace GalroNex.Designs.UserControls
         /// </summary>
         private string SelectFolder()
         {
-            OpenFileDialog folderBrowser = new OpenFileDialog();
             string folder = string.Empty;
-            // Set validate names and check file exists to false otherwise windows will
-            // not let you select "Folder Selection."
-            folderBrowser.ValidateNames = false;
-            folderBrowser.CheckFileExists = false;
-            folderBrowser.CheckPathExists = true;
-            // Always default to Folder Selection.
-            folderBrowser.FileName = "Folder Selection.";
-            if (folderBrowser.ShowDialog() == DialogResult.OK)
-               folder = System.IO.Path.GetDirectoryName(folderBrowser.FileName);
-            // The result always ends in a backslash. If the dialog is cancelled, folder is still
-            // empty and the result is "\\".
+            using (OpenFileDialog folderBrowser = new OpenFileDialog())
+            {
+                // Set validate names and check file exists to false otherwise windows will
+                // not let you select "Folder Selection."
+                folderBrowser.ValidateNames = false;
+                folderBrowser.CheckFileExists = false;
+                folderBrowser.CheckPathExists = true;
+                // Always default to Folder Selection.
+                folderBrowser.FileName = "Folder Selection.";
+                if (folderBrowser.ShowDialog() == DialogResult.OK)
+                   folder = System.IO.Path.GetDirectoryName(folderBrowser.FileName);
+                else
+                   return notPrinterText.Text;
+            }
+            // A chosen folder always ends in a backslash. A cancelled dialog keeps the folder that
+            // was set.
             if (!folder.EndsWith("\\")) return folder+"\\";
             else
                 return folder;

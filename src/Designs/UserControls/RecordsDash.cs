@@ -120,11 +120,11 @@ namespace GalroNex.Designs.UserControls
         /// The region uses the control's size at call time, so a later resize keeps the old shape.
         /// </summary>
         private void RoundCorners(Panel Panel, int Size) {
-            if (Panel != null) Panel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
+            if (Panel != null) Panel.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
         }
 
         private void RoundCorners(Button Button, int Size) {
-            if (Button != null) Button.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Button.Width, Button.Height, Size, Size));
+            if (Button != null) Button.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, Button.Width, Button.Height, Size, Size));
         }
 
         public void RemoveText(object sender, EventArgs e)
@@ -249,7 +249,6 @@ namespace GalroNex.Designs.UserControls
             WriteSafeCallDelegateRefresh();
             Console.WriteLine("Doing something");
             NORLEFENEnvironment.Instance.GetFormManager().OpenDashBoard();
-            num--;
         }
 
         /// <summary>
@@ -369,8 +368,14 @@ namespace GalroNex.Designs.UserControls
             // All icons are discarded and rebuilt for at most 15 rows, starting at RecordsList's
             // top item. Icon row 0 is placed on listView1's first item and carries the ID of that
             // top item. Example: top item 40 of 50 rows gives icon rows 0 to 9 for list rows 40 to
-            // 49.
+            // 49. The icons taken off are released with their images.
+            PictureBox[] icons = listView1.Controls.OfType<PictureBox>().ToArray();
             listView1.Controls.Clear();
+            foreach (PictureBox icon in icons)
+            {
+                icon.Image?.Dispose();
+                icon.Dispose();
+            }
             int TopItem = 0;
             if (RecordsList.TopItem != null) TopItem = RecordsList.TopItem.Index;
             int SmallerVal = TopItem + 15;

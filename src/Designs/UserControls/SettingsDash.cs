@@ -78,7 +78,7 @@ namespace GalroNex.Designs.UserControls
 		private void RoundCorners(Panel Panel, int Size)
 		{
 			if (Panel != null)
-				Panel.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
+				Panel.Region = NORLEFENEnvironment.Instance.RegionFromHrgn(CreateRoundRectRgn(0, 0, Panel.Width, Panel.Height, Size, Size));
 		}
 
 		#region Settings
@@ -176,14 +176,16 @@ namespace GalroNex.Designs.UserControls
 		/// </summary>
 		private string SelectFolder(string folder)
 		{
-			OpenFileDialog folderBrowser = new OpenFileDialog();
-			folderBrowser.ValidateNames = false;
-			folderBrowser.CheckFileExists = false;
-			folderBrowser.CheckPathExists = true;
-			folderBrowser.FileName = "Folder Selection.";
-			if (folderBrowser.ShowDialog() != DialogResult.OK)
-				return folder;
-			folder = Path.GetDirectoryName(folderBrowser.FileName);
+			using (OpenFileDialog folderBrowser = new OpenFileDialog())
+			{
+				folderBrowser.ValidateNames = false;
+				folderBrowser.CheckFileExists = false;
+				folderBrowser.CheckPathExists = true;
+				folderBrowser.FileName = "Folder Selection.";
+				if (folderBrowser.ShowDialog() != DialogResult.OK)
+					return folder;
+				folder = Path.GetDirectoryName(folderBrowser.FileName);
+			}
 			if (!folder.EndsWith("\\")) return folder + "\\";
 			else
 				return folder;
