@@ -147,7 +147,7 @@ namespace GalroNex
             {
                 line.Points.Clear();
             }
-            NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Trying to create a record, please fill in all the fields", 10, 23, 4);
+            NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Trying to create a record, please fill in all the fields", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 			// Clearing the boxes above fires their TextChanged handlers and sets the flag, so it
 			// has to be reset after them or a fresh form would count as modified.
 			// A warning given before an earlier save is cleared too, so Back warns again.
@@ -187,7 +187,7 @@ namespace GalroNex
 				// edits and leaves.
 				if (!SecondClick)
 				{
-					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Modifications have not been saved yet, do you wish to discard modifications?", 10, 23, 4);
+					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Modifications have not been saved yet, do you wish to discard modifications?", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 					SecondClick = true;
 				}
 				else
@@ -258,13 +258,13 @@ namespace GalroNex
 			if (ThereIsChange)
 			{
                 ActiveRecord = new RecordItem();
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Trying to create your new record...", 10, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Trying to create your new record...", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 				int newId;
 				// Text that is not a whole number, or is outside the int range such as
 				// "99999999999", fails here before anything is saved.
 				if (!int.TryParse(identifyer.Text, out newId))
 				{
-					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please give your record a numeric id.", 5, 23, 4);
+					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please give your record a numeric id.", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
 					return;
 				}
 				ActiveRecord.ID = newId;
@@ -299,7 +299,7 @@ namespace GalroNex
 				// row, so all of them stay in step.
 				if (NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.ContainsKey(newId))
 				{
-					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please give your record an unique id. "+newId.ToString()+" is already in use!", 5, 23, 4);
+					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please give your record an unique id. "+newId.ToString()+" is already in use!", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
 				}
 				else if (SQLiteDataAcces.Instance.SaveNewRecord(ActiveRecord))
 				{
@@ -307,7 +307,7 @@ namespace GalroNex
 					NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.Add(newId, ActiveRecord);
 					// num++ passes the current count and then advances it for the next record.
 					NORLEFENEnvironment.Instance.GetFormManager().GetRecordsManager().AddRecord(ActiveRecord, NORLEFENEnvironment.Instance.GetFormManager().GetRecordsManager().num++);
-					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Successfully created a new record!", 10, 23, 4);
+					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Successfully created a new record!", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 					ThereIsChange = false;
 					NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().ViewRecord(ActiveRecord);
 					NORLEFENEnvironment.Instance.GetFormManager().GetContentPanelControls().Clear();
@@ -315,7 +315,7 @@ namespace GalroNex
 					NORLEFENEnvironment.Instance.GetFormManager().GetContentPanelControls().Add(NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash());
 				}
 				else
-					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Could not insert a new record into database", 5, 23, 4);
+					NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Could not insert a new record into database", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 		}
 
@@ -345,11 +345,11 @@ namespace GalroNex
 		{
 			if(gdX.Text == string.Empty || gdY.Text == string.Empty)
 			{
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Please enter both a X & Y value.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Please enter both a X & Y value.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 			else if (!(gdX.Text.All(char.IsDigit) && gdY.Text.All(char.IsDigit)))
 			{
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Please only enter a numeric value.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Please only enter a numeric value.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 			else
 			{

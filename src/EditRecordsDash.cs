@@ -176,7 +176,7 @@ namespace GalroNex
 			// The first Back press with unsaved edits only warns. The second one discards them and leaves.
 			if (ThereIsChange && !SecondClick)
 			{
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Modifications have not been saved yet, do you wish to discard modifications?", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Modifications have not been saved yet, do you wish to discard modifications?", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 				SecondClick = true;
 			}
 			else
@@ -216,14 +216,14 @@ namespace GalroNex
 				SecondClick = false;
 				home form = NORLEFENEnvironment.Instance.GetFormManager();
 				form.GetRecordsManager().ForceRefreshLayout();
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Successfully saved record " + ActiveRecord.ID + "!", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Successfully saved record " + ActiveRecord.ID + "!", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 				form.GetViewRecordsDash().ViewRecord(ActiveRecord);
 				form.GetContentPanelControls().Clear();
 				form.GetViewRecordsDash().Dock = DockStyle.Fill;
 				form.GetContentPanelControls().Add(form.GetViewRecordsDash());
 			}
 			else
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Could not save the record into the database", 5, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Could not save the record into the database", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
 		}
 
 		protected override void Dispose(bool disposing)

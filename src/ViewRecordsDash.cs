@@ -199,13 +199,13 @@ namespace GalroNex
 		private void PreviousFunc_Click(object sender, EventArgs e)
 		{
 			try { ShowRecord(NORLEFENEnvironment.Instance.GetFormManager().GetRecordsManager().GetPreviousRecord(ActiveRecord.ID)); }
-			catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "There is no previous record in the list.", 10, 23, 4); }
+			catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "There is no previous record in the list.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4); }
 		}
 
 		private void NextFunc_Click(object sender, EventArgs e)
 		{
 			try { ShowRecord(NORLEFENEnvironment.Instance.GetFormManager().GetRecordsManager().GetNextRecord(ActiveRecord.ID)); }
-			catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "There is no next record in the list.", 10, 23, 4); }
+			catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "There is no next record in the list.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4); }
 		}
 
 		private void ShowRecord(int id)

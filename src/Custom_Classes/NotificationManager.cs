@@ -185,9 +185,7 @@ namespace GalroNex.Custom_Classes
         }
         public void Debug(string msg)
         {
-            // PANEL_HEIGHT_PADDING is passed as the display time here, so the panel shows for 10
-            // seconds.
-            SendNotification(NotificationType.Info, msg, PANEL_HEIGHT_PADDING,23,4);
+            SendNotification(NotificationType.Info, msg, NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME,23,4);
 
         }
         /// <summary>

@@ -92,7 +92,7 @@ namespace GalroNex.Designs.UserControls
             }
             catch
             {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#01)", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#01)", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
       
@@ -149,7 +149,7 @@ namespace GalroNex.Designs.UserControls
             {
                 LoadExport(-1);
 
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#02)", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#02)", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
 
@@ -171,7 +171,7 @@ namespace GalroNex.Designs.UserControls
             {
                 LoadExport(-1);
 
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#03)", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#03)", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
 
@@ -194,7 +194,7 @@ namespace GalroNex.Designs.UserControls
             List<RecordItem> RecordsBack = new List<RecordItem>();
             if(ExportSelection.CheckedItems.Count <1)
             {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please select atleast one record before exporting", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please select atleast one record before exporting", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace GalroNex.Designs.UserControls
                 }
                 else
                 {
-                    NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry! We failed to export any records. Please try again later.", 10, 23, 4);
+                    NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry! We failed to export any records. Please try again later.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
                 }
             }
         }
@@ -373,7 +373,7 @@ namespace GalroNex.Designs.UserControls
                 // Rebuilds the layout after a failure so the controls still match the export type.
                 init();
                 GenLayout();
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#04)", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to preselect your records selection. (#04)", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
 
@@ -399,7 +399,7 @@ namespace GalroNex.Designs.UserControls
             }
             catch
             {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to initialize your records selection. (#05)", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to initialize your records selection. (#05)", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
 
@@ -463,7 +463,7 @@ namespace GalroNex.Designs.UserControls
             }
             catch
             {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to generate layout. (#05)", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Failed to generate layout. (#05)", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
     }

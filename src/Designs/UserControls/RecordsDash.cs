@@ -432,7 +432,7 @@ namespace GalroNex.Designs.UserControls
             }
             catch
             {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Record has not been permenatly removed, we are sorry!", 10, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Record has not been permenatly removed, we are sorry!", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
             }
             // Runs whether or not the removal succeeded.
             ForceRefreshLayout();
@@ -628,10 +628,10 @@ namespace GalroNex.Designs.UserControls
                 InstaRecord = null;
                 NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.TryGetValue(_idValue, out InstaRecord);
             } catch(System.FormatException) {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please only enter one of the following allowed characters: 0-9", 5, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please only enter one of the following allowed characters: 0-9", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
             }
-            if (InstaRecord == null && _idValue != -1) NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Could not find record ("+ _idValue + ") please try another record id.", 10, 23, 4);
-            else if (_idValue != -1) NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Successfully found record (" + _idValue + "), syncing buttons.", 10, 23, 4);
+            if (InstaRecord == null && _idValue != -1) NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Could not find record ("+ _idValue + ") please try another record id.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
+            else if (_idValue != -1) NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Successfully found record (" + _idValue + "), syncing buttons.", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
             //This is only called when FindRecord is pressed so the ID has not been used
             _idValue = -1;
         }
@@ -648,7 +648,7 @@ namespace GalroNex.Designs.UserControls
                 NORLEFENEnvironment.Instance.GetFormManager().list.Remove(Target);
                 RemoveRecord(Target);
             } catch {
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry, we are experiencing some errors with the selected record. Please reselect your preferred record.", 10, 23, 4);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry, we are experiencing some errors with the selected record. Please reselect your preferred record.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
             }
         }
 
@@ -659,7 +659,7 @@ namespace GalroNex.Designs.UserControls
                 NORLEFENEnvironment.Instance.GetFormManager().GetContentPanelControls().Clear();
                 NORLEFENEnvironment.Instance.GetFormManager().GetEditRecordsDash().Dock = DockStyle.Fill;
                 NORLEFENEnvironment.Instance.GetFormManager().GetContentPanelControls().Add(NORLEFENEnvironment.Instance.GetFormManager().GetEditRecordsDash());
-            } catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry, we are experiencing some errors with the selected record. Please reselect your preferred record.", 10, 23, 4); }
+            } catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry, we are experiencing some errors with the selected record. Please reselect your preferred record.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4); }
         }
 
         private void InstantViewFunc_Click(object sender, EventArgs e) {
@@ -669,7 +669,7 @@ namespace GalroNex.Designs.UserControls
                 NORLEFENEnvironment.Instance.GetFormManager().GetContentPanelControls().Clear();
                 NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().Dock = DockStyle.Fill;
                 NORLEFENEnvironment.Instance.GetFormManager().GetContentPanelControls().Add(NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash());
-            } catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry, we are experiencing some errors with the selected record. Please reselect your preferred record.", 10, 23, 4); }
+            } catch { NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Sorry, we are experiencing some errors with the selected record. Please reselect your preferred record.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4); }
         }
 
         public void RemoveInstaText(object sender, EventArgs e)

@@ -147,7 +147,7 @@ namespace GalroNex.Designs.UserControls
 			catch (Exception e)
 			{
 				Console.WriteLine(e);
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Your settings could not be saved.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "Your settings could not be saved.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 		}
 
@@ -211,12 +211,12 @@ namespace GalroNex.Designs.UserControls
 			try
 			{
 				NORLEFENEnvironment.Instance.BackupDatabase();
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "The database has been backed up to " + GetBackupFolder(), 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "The database has been backed up to " + GetBackupFolder(), NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 			catch (Exception err)
 			{
 				Console.WriteLine(err);
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "The backup of the database failed.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "The backup of the database failed.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 		}
 		#endregion
@@ -231,27 +231,27 @@ namespace GalroNex.Designs.UserControls
 			PasswordText.Text = "";
 			NORLEFENEnvironment.Instance.GetFormManager().GetRecordsManager().passProtect(!success);
 			if (success)
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Logged in, records can be deleted.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Logged in, records can be deleted.", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 			else
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Wrong password!", 5, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Wrong password!", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
 		}
 
 		private void LogoutButton_Click(object sender, EventArgs e)
 		{
 			NORLEFENEnvironment.Instance.logout();
-			NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Logged out.", 10, 23, 4);
+			NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Logged out.", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 		}
 
 		private void SetPasswordButton_Click(object sender, EventArgs e)
 		{
 			if (!NORLEFENEnvironment.Instance.isLoggedIn())
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please log in before setting a new password.", 5, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please log in before setting a new password.", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
 			else
 			{
 				NORLEFENEnvironment.Instance.setPassword(PasswordText.Text);
 				PasswordText.Text = "";
 				SaveSettings();
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Your new password has been set.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "Your new password has been set.", NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 			}
 		}
 		#endregion
@@ -271,9 +271,9 @@ namespace GalroNex.Designs.UserControls
 		private void Report(string export, string path)
 		{
 			if (path == "-")
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "The " + export + " export failed.", 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, "The " + export + " export failed.", NORLEFENEnvironment.ERROR_NOTIFICATION_SHOWTIME, 23, 4);
 			else if (path != string.Empty)
-				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "The " + export + " export has been written to " + path, 10, 23, 4);
+				NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, "The " + export + " export has been written to " + path, NORLEFENEnvironment.INFO_NOTIFICATION_SHOWTIME, 23, 4);
 		}
 
 		private void ImportXmlButton_Click(object sender, EventArgs e)
