@@ -205,8 +205,7 @@ namespace GalroNex.Custom_Classes
         {
             // Right edge of the label at the same top, so a control placed here sits directly
             // after the label's text.
-            Point point = new Point(label.Location.X + label.Size.Width, label.Location.Y);
-            return point;
+            return new Point(label.Location.X + label.Size.Width, label.Location.Y);
         }
 
         /// <summary>
@@ -428,9 +427,7 @@ namespace GalroNex.Custom_Classes
                 using (FileStream fs = File.OpenRead(path))
                 {
                     System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(RecordItem));               
-                    RecordItem item = null;
-                    item = (RecordItem)serializer.ReadObject(fs);
-                    items.Add(item);
+                    items.Add((RecordItem)serializer.ReadObject(fs));
                 }
             }
             catch
@@ -472,23 +469,23 @@ namespace GalroNex.Custom_Classes
                         // has to stay identical in WriteCSVList.
                         string line =
                             it.ID.ToString() + "," +
-                            it.Time.ToString().Trim() + "," +
+                            it.Time.Trim() + "," +
                             "'" + it.SoftwareVersion.Trim() + "'," +
                             "'" + it.Operator.Trim() + "'," +
                             "'" + it.Result.Trim() + "'," +
-                            it.Temperature.ToString().Trim() + "," +
-                            it.Duration.ToString().Trim() + "," +
-                            it.PrePressure.ToString().Trim() + "," +
-                            it.EndPressure.ToString().Trim() + "," +
-                            it.EndVolume.ToString().Trim() + "," +
-                            it.Flow.ToString().Trim() + "," +
+                            it.Temperature.Trim() + "," +
+                            it.Duration.Trim() + "," +
+                            it.PrePressure.Trim() + "," +
+                            it.EndPressure.Trim() + "," +
+                            it.EndVolume.Trim() + "," +
+                            it.Flow.Trim() + "," +
                             "'" + it.Method.Trim() + "'," +
-                            it.NORLEFENResult.ToString().Trim() + "," +
-                            it.NORLEFENValue.ToString().Trim() + "," +
-                            it.NORLEFENCalculate.ToString().Trim() + "," +
+                            it.NORLEFENResult.Trim() + "," +
+                            it.NORLEFENValue.Trim() + "," +
+                            it.NORLEFENCalculate.Trim() + "," +
                             it.FFQ.Trim() + "," +
                             "'" + it.Memo.Trim() + "'," +
-                            it.SampleID.ToString().Trim() + "," +
+                            it.SampleID.Trim() + "," +
                             "'" + it.Klant.Trim() + "'," +
                             ListToString(it.ChartList);
                         outputFile.WriteLine(line);
@@ -523,23 +520,23 @@ namespace GalroNex.Custom_Classes
 
                         string line =
                             it.ID.ToString() + "," +
-                            it.Time.ToString().Trim() + "," +
+                            it.Time.Trim() + "," +
                             "'" + it.SoftwareVersion.Trim() + "'," +
                             "'" + it.Operator.Trim() + "'," +
                             "'" + it.Result.Trim() + "'," +
-                            it.Temperature.ToString().Trim() + "," +
-                            it.Duration.ToString().Trim() + "," +
-                            it.PrePressure.ToString().Trim() + "," +
-                            it.EndPressure.ToString().Trim() + "," +
-                            it.EndVolume.ToString().Trim() + "," +
-                            it.Flow.ToString().Trim() + "," +
+                            it.Temperature.Trim() + "," +
+                            it.Duration.Trim() + "," +
+                            it.PrePressure.Trim() + "," +
+                            it.EndPressure.Trim() + "," +
+                            it.EndVolume.Trim() + "," +
+                            it.Flow.Trim() + "," +
                             "'" + it.Method.Trim() + "'," +
-                            it.NORLEFENResult.ToString().Trim() + "," +
-                            it.NORLEFENValue.ToString().Trim() + "," +
-                            it.NORLEFENCalculate.ToString().Trim() + "," +
+                            it.NORLEFENResult.Trim() + "," +
+                            it.NORLEFENValue.Trim() + "," +
+                            it.NORLEFENCalculate.Trim() + "," +
                             it.FFQ.Trim() + "," +
                             "'" + it.Memo.Trim() + "'," +
-                            it.SampleID.ToString().Trim() + "," +
+                            it.SampleID.Trim() + "," +
                             "'" + it.Klant.Trim() + "'," +
                             ListToString(it.ChartList);
                         outputFile.WriteLine(line);
@@ -590,7 +587,7 @@ namespace GalroNex.Custom_Classes
 
                 // Images are named 0.jpeg, 1.jpeg, and so on. The loop below reads them back by
                 // the same index, which keeps the PDF in record order.
-                string n = i.ToString()??"";
+                string n = i.ToString();
                 i++;
                 Console.WriteLine(NORLEFENEnvironment.Instance.GetFormManager().GetSettingsManager().GetExportFolder() + date + "\\" + n + ".jpeg"); 
                 Directory.CreateDirectory(NORLEFENEnvironment.Instance.GetFormManager().GetSettingsManager().GetExportFolder() + date);
@@ -665,7 +662,7 @@ namespace GalroNex.Custom_Classes
             if (!success)
                 NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, errorMessage, ERROR_NOTIFICATION_SHOWTIME);
             else
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", succes.ToString()??""), INFO_NOTIFICATION_SHOWTIME);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", succes.ToString()), INFO_NOTIFICATION_SHOWTIME);
 
         }
 
@@ -705,7 +702,7 @@ namespace GalroNex.Custom_Classes
             if (!success)
                 NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, errorMessage, ERROR_NOTIFICATION_SHOWTIME);
             else
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", succes.ToString()??""), INFO_NOTIFICATION_SHOWTIME);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", succes.ToString()), INFO_NOTIFICATION_SHOWTIME);
 
         }
 

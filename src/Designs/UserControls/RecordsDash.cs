@@ -259,17 +259,17 @@ namespace GalroNex.Designs.UserControls
         {
             ListViewItem toShow = new ListViewItem();
             toShow.Text = item.ID + "";
-            _ = toShow.SubItems.Add(item.Time + "");
-            _ = toShow.SubItems.Add(item.Operator + "");
-            _ = toShow.SubItems.Add(item.Method + "");
-            _ = toShow.SubItems.Add(item.Result + "");
-            _ = toShow.SubItems.Add(item.Klant + "");
-            _ = toShow.SubItems.Add(item.SampleID + "");
-            _ = toShow.SubItems.Add(item.SoftwareVersion + "");
+            toShow.SubItems.Add(item.Time + "");
+            toShow.SubItems.Add(item.Operator + "");
+            toShow.SubItems.Add(item.Method + "");
+            toShow.SubItems.Add(item.Result + "");
+            toShow.SubItems.Add(item.Klant + "");
+            toShow.SubItems.Add(item.SampleID + "");
+            toShow.SubItems.Add(item.SoftwareVersion + "");
             // listView1 uses List view, so only Text is displayed.
             ListViewItem toShow2 = new ListViewItem();
             toShow2.Text = item.ID + "";
-            _ = toShow2.SubItems.Add(item.ID + "");
+            toShow2.SubItems.Add(item.ID + "");
 
             SafeWriteAddDelegate(RecordsList, toShow);
             SafeWriteAddDelegate(listView1, toShow2);
@@ -278,7 +278,7 @@ namespace GalroNex.Designs.UserControls
             OptionItemByRecordList.Add(item, toShow2);
             CreateButtons(Row, item.ID);
             // Only the first record seen with a given ID is kept in RecordPerIDList.
-            if (!NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.ContainsKey(Convert.ToInt32(item.ID))) NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.Add(Convert.ToInt32(item.ID), item);
+            if (!NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.ContainsKey(item.ID)) NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.Add(item.ID, item);
         }
 
         /// <summary>
@@ -289,14 +289,14 @@ namespace GalroNex.Designs.UserControls
         {
             ListViewItem toShow = new ListViewItem();
             toShow.Text = item.ID+"";
-            _ = toShow.SubItems.Add(item.Time+"");
-            _ = toShow.SubItems.Add(item.Operator+"");
-            _ = toShow.SubItems.Add(item.Method+"");
-            _ = toShow.SubItems.Add(item.Result+"");
-            _ = toShow.SubItems.Add(item.Klant+"");
-            _ = toShow.SubItems.Add(item.SampleID + "");
-            _ = toShow.SubItems.Add(item.SoftwareVersion + "");
-            _ = RecordsList.Items.Add(toShow);
+            toShow.SubItems.Add(item.Time+"");
+            toShow.SubItems.Add(item.Operator+"");
+            toShow.SubItems.Add(item.Method+"");
+            toShow.SubItems.Add(item.Result+"");
+            toShow.SubItems.Add(item.Klant+"");
+            toShow.SubItems.Add(item.SampleID + "");
+            toShow.SubItems.Add(item.SoftwareVersion + "");
+            RecordsList.Items.Add(toShow);
             return toShow;
         }
 
@@ -644,7 +644,7 @@ namespace GalroNex.Designs.UserControls
             try {
                 RecordItem Target = InstaRecord;
                 SQLiteDataAcces.Instance.Execute("DELETE FROM `records` WHERE id = '" + Convert.ToInt32(Target.ID) + "';");
-                NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.Remove(Convert.ToInt32(Target.ID));
+                NORLEFENEnvironment.Instance.GetFormManager().RecordPerIDList.Remove(Target.ID);
                 NORLEFENEnvironment.Instance.GetFormManager().list.Remove(Target);
                 RemoveRecord(Target);
             } catch {
@@ -929,7 +929,7 @@ namespace GalroNex.Designs.UserControls
                             OneLinedIfElse((temp.Contains(target2, StringComparer.OrdinalIgnoreCase)
                                 && run), out run);
                         }
-                        else if (target.Equals("klant") || target.ToLower().Equals("customer"))
+                        else if (target.Equals("klant") || target.Equals("customer"))
                         {
                             String targetString = (string)FOklant.GetFilterResults("allowedResults");
                             String[] temp = targetString.Split(',');
@@ -1000,8 +1000,7 @@ namespace GalroNex.Designs.UserControls
         /// it is on or before end or on or after start. So start equal to end matches every date,
         /// and start at day 10 with end at day 3 matches days 2 and 12 but not day 5.
         /// </summary>
-        bool TimeBetween(DateTime datetime, DateTime start, DateTime end) {
-            DateTime point = datetime;
+        bool TimeBetween(DateTime point, DateTime start, DateTime end) {
             if (start < end)
                 return start <= point && point <= end;
             else
@@ -1079,8 +1078,7 @@ namespace GalroNex.Designs.UserControls
             Console.WriteLine("GetViewedRecords");
             List<int> IntList = new List<int>();
             foreach (ListViewItem X in RecordsList.Items) {
-                int currentval = int.Parse(X.Text);
-                IntList.Add(currentval);
+                IntList.Add(int.Parse(X.Text));
             }
             return IntList;
         }
