@@ -109,7 +109,7 @@ namespace GalroNex
 			chart2.ChartAreas[0].AxisY.Minimum = 0;
 			chart2.ChartAreas[0].AxisY.Interval = 500;
 		}
-        private void EditRecordsDash_Load(object sender, EventArgs e)
+        private void CreateRecordsDash_Load(object sender, EventArgs e)
         {
 
         }
@@ -203,11 +203,11 @@ namespace GalroNex
 		{
 			ThereIsChange = true;
 		}
-		private void NORLEFENCalculated_TextChanged(object sender, EventArgs e)
+		private void FQF_TextChanged(object sender, EventArgs e)
 		{
 			ThereIsChange = true;
 		}
-		private void NORLEFENValue_TextChanged(object sender, EventArgs e)
+		private void Status_TextChanged(object sender, EventArgs e)
 		{
 			ThereIsChange = true;
 		}
@@ -252,7 +252,7 @@ namespace GalroNex
 			ThereIsChange = true;
 		}
 
-		private void pictureBox1_Click(object sender, EventArgs e)
+		private void SaveFunc_Click(object sender, EventArgs e)
 		{
 			// Saving does nothing until some watched field has changed since CreateRecord.
 			if (ThereIsChange)
@@ -705,7 +705,7 @@ namespace GalroNex
 			FQF.Name = "FQF";
 			FQF.Size = new Size(100, 20);
 			FQF.TabIndex = 10;
-			FQF.TextChanged += new EventHandler(NORLEFENCalculated_TextChanged);
+			FQF.TextChanged += new EventHandler(FQF_TextChanged);
 			// 
 			// Status
 			// 
@@ -713,7 +713,7 @@ namespace GalroNex
 			Status.Name = "Status";
 			Status.Size = new Size(100, 20);
 			Status.TabIndex = 8;
-			Status.TextChanged += new EventHandler(NORLEFENValue_TextChanged);
+			Status.TextChanged += new EventHandler(Status_TextChanged);
 			// 
 			// Date
 			// 
@@ -745,7 +745,7 @@ namespace GalroNex
 			pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 			pictureBox1.TabIndex = 51;
 			pictureBox1.TabStop = false;
-			pictureBox1.Click += new EventHandler(pictureBox1_Click);
+			pictureBox1.Click += new EventHandler(SaveFunc_Click);
 			// 
 			// pictureBox2
 			// 
@@ -930,7 +930,7 @@ namespace GalroNex
 			SaveButton.Name = "SaveButton";
 			SaveButton.Size = new Size(94, 51);
 			SaveButton.TabIndex = 41;
-			SaveButton.Click += new EventHandler(pictureBox1_Click);
+			SaveButton.Click += new EventHandler(SaveFunc_Click);
 			// 
 			// BackButton
 			// 
@@ -975,7 +975,7 @@ namespace GalroNex
 			Controls.Add(BackPanel2);
 			Name = "CreateRecordsDash";
 			Size = new Size(780, 465);
-			Load += new EventHandler(EditRecordsDash_Load);
+			Load += new EventHandler(CreateRecordsDash_Load);
 			BackPanel2.ResumeLayout(false);
 			BackPanel2.PerformLayout();
 			((ISupportInitialize)pictureBox1).EndInit();

@@ -622,9 +622,9 @@ namespace GalroNex.Custom_Classes
         /// </summary>
         public void LoadRecords(List<RecordItem> data, string errorMessage = "", string infoMessage = "")
         {
-            // succes counts records added to memory, including records whose save returned false.
+            // added counts records added to memory, including records whose save returned false.
             // success turns false once any save returns false or throws.
-            int succes = 0;
+            int added = 0;
             bool success = true;
             foreach (RecordItem newItem in data)
             {
@@ -652,7 +652,7 @@ namespace GalroNex.Custom_Classes
 
                     // The records view reloads after every record added, not once at the end.
                     instance.GetFormManager().GetRecordsManager().LoadRecords();
-                    succes++;
+                    added++;
                 }
                 else
                     NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Record " + newItem.ID.ToString() + ", already exists!", ALERT_NOTIFICATION_SHOWTIME);
@@ -662,7 +662,7 @@ namespace GalroNex.Custom_Classes
             if (!success)
                 NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, errorMessage, ERROR_NOTIFICATION_SHOWTIME);
             else
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", succes.ToString()), INFO_NOTIFICATION_SHOWTIME);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", added.ToString()), INFO_NOTIFICATION_SHOWTIME);
 
         }
 
@@ -672,7 +672,7 @@ namespace GalroNex.Custom_Classes
         public void LoadNewRecords(List<RecordItem> data, string errorMessage = "", string infoMessage = "")
         {
             // Same as LoadRecords, except that duplicates are skipped without an alert.
-            int succes = 0;
+            int added = 0;
             bool success = true;
             foreach (RecordItem newItem in data)
             {
@@ -696,13 +696,13 @@ namespace GalroNex.Custom_Classes
 
 
                     instance.GetFormManager().GetRecordsManager().LoadRecords();
-                    succes++;
+                    added++;
                 }
             }
             if (!success)
                 NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Error, errorMessage, ERROR_NOTIFICATION_SHOWTIME);
             else
-                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", succes.ToString()), INFO_NOTIFICATION_SHOWTIME);
+                NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Info, infoMessage.Replace("%Count%", added.ToString()), INFO_NOTIFICATION_SHOWTIME);
 
         }
 

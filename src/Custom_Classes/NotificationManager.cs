@@ -44,7 +44,7 @@ namespace GalroNex.Custom_Classes
         private static List<NotifyIcon> notifications = new List<NotifyIcon>();
 
 
-        private delegate void SafeCallDelegate(Panel panel,int PanelNum);
+        private delegate void SafeCallDelegate(Panel panel,int top);
 
         private static NotificationManager instance;
         public static NotificationManager Instance
@@ -94,14 +94,14 @@ namespace GalroNex.Custom_Classes
             // Number of line breaks, which is one less than the number of lines. Three lines give
             // 2, so label Y = (50 - 18) / 2 = 16. The panel height of 64 is raised to the 70
             // minimum.
-            int height = label.Text.Split('\n').Length - 1;
+            int lineBreaks = label.Text.Split('\n').Length - 1;
 
-            int y = (50 - height * FONT_SIZE) / 2;
+            int y = (50 - lineBreaks * FONT_SIZE) / 2;
             label.Location = new Point(label.Location.X, y);
             panel.Controls.Add(label);
 
             panel.Location = new Point(944, BottomY);
-            panel.Size = new Size(190, height * FONT_SIZE + 46);
+            panel.Size = new Size(190, lineBreaks * FONT_SIZE + 46);
             panel.MinimumSize = new Size(190, 70);
             panel.BackColor = Color.White;
             // Increasing sequence number that OnTimedEvent reads to find panels created after the
@@ -161,8 +161,8 @@ namespace GalroNex.Custom_Classes
             PanelByTimer.TryGetValue(aTimer, out panel);
             PanelByTimer.Remove(aTimer);
             aTimer.Dispose();
-            int y = int.Parse(panel.Name);
-            int doNotify = 0;
+            int removedId = int.Parse(panel.Name);
+            int top = 0;
             NORLEFENEnvironment.Instance.GetNotifications().Remove(panel);
             NORLEFENEnvironment.Instance.GetFormManager().RemovePanelSafe(panel);
 
@@ -172,10 +172,10 @@ namespace GalroNex.Custom_Classes
                 {
                     // Running top edge of this panel: the heights and padding of the panels
                     // above it, so 70-high panels land at 0, 80, 160 and so on.
-                    int z = int.Parse(p.Name);
-                    if (z > y)                    
-                      UpdatePanel(p, doNotify);                    
-                    doNotify += p.Size.Height + PANEL_HEIGHT_PADDING;
+                    int id = int.Parse(p.Name);
+                    if (id > removedId)                    
+                      UpdatePanel(p, top);                    
+                    top += p.Size.Height + PANEL_HEIGHT_PADDING;
                 }catch(Exception err)
                 {
                     Console.WriteLine(err.Message);
@@ -189,19 +189,19 @@ namespace GalroNex.Custom_Classes
 
         }
         /// <summary>
-        /// PanelNum is the panel's new top, not an index. Invoke blocks the timer thread until the
+        /// top is the panel's new top edge. Invoke blocks the timer thread until the
         /// move is done.
         /// </summary>
-        public void UpdatePanel(Panel panel, int PanelNum)
+        public void UpdatePanel(Panel panel, int top)
         {
             if (panel.InvokeRequired)
             {
                 var d = new SafeCallDelegate(UpdatePanel);
-                panel.Invoke(d, new object[] { panel, PanelNum});
+                panel.Invoke(d, new object[] { panel, top});
             }
             else
             {                
-                panel.Location = new Point(panel.Location.X, PanelNum);
+                panel.Location = new Point(panel.Location.X, top);
             }
         }
 

@@ -257,7 +257,7 @@ namespace GalroNex.Designs.UserControls
             this.ExportType.Size = new System.Drawing.Size(201, 21);
             this.ExportType.TabIndex = 5;
             this.ExportType.Text = "PDF";
-            this.ExportType.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.ExportType.SelectedIndexChanged += new System.EventHandler(this.ExportType_SelectedIndexChanged);
             // 
             // ExportSelection
             // 

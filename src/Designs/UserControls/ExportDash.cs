@@ -96,7 +96,7 @@ namespace GalroNex.Designs.UserControls
             }
         }
       
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void ExportType_SelectedIndexChanged(object sender, EventArgs e)
         {
             GenLayout();
         }
@@ -207,9 +207,8 @@ namespace GalroNex.Designs.UserControls
                 if (RecordsBack.Count() > 0)
                 {
                     bool RecordColor = false;
-                    // true means horizontal and false means vertical. The radios share a panel, so
-                    // at most one of each pair is checked.
-                    bool RecordSize = false;
+                    // The radios share a panel, so at most one of each pair is checked.
+                    bool RecordHorizontal = false;
                     switch (ExportType.SelectedItem.ToString())
                     {
                         case "Printer":
@@ -219,20 +218,20 @@ namespace GalroNex.Designs.UserControls
                             if (BlackAndWhiteR.Checked)
                                 RecordColor = false;
                             if (VerticalR.Checked)
-                                RecordSize = false;
+                                RecordHorizontal = false;
                             if (HorizontalR.Checked)
-                                RecordSize = true;
-                            PrinterManager.Instance.printPrinter(printersText.Text, RecordsBack, RecordColor, RecordSize); break;
+                                RecordHorizontal = true;
+                            PrinterManager.Instance.printPrinter(printersText.Text, RecordsBack, RecordColor, RecordHorizontal); break;
                         case "PDF": 
                             if (ColorR.Checked)
                                 RecordColor = true;
                             if (BlackAndWhiteR.Checked)
                                 RecordColor = false;
                             if (VerticalR.Checked)
-                                RecordSize = false;
+                                RecordHorizontal = false;
                             if (HorizontalR.Checked)
-                                RecordSize = true;
-                            PrinterManager.Instance.printPDF(notPrinterText.Text, RecordsBack, RecordColor, RecordSize); break;
+                                RecordHorizontal = true;
+                            PrinterManager.Instance.printPDF(notPrinterText.Text, RecordsBack, RecordColor, RecordHorizontal); break;
                         // CSV takes neither colour nor orientation. PNG takes colour but no
                         // orientation.
                         case "CSV":

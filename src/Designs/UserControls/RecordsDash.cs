@@ -378,11 +378,11 @@ namespace GalroNex.Designs.UserControls
             }
             int TopItem = 0;
             if (RecordsList.TopItem != null) TopItem = RecordsList.TopItem.Index;
-            int SmallerVal = TopItem + 15;
-            if (SmallerVal > RecordsList.Items.Count) SmallerVal = RecordsList.Items.Count;
-            Console.WriteLine(SmallerVal);
+            int EndItem = TopItem + 15;
+            if (EndItem > RecordsList.Items.Count) EndItem = RecordsList.Items.Count;
+            Console.WriteLine(EndItem);
             int rowCount = 0;
-            for (int i = TopItem; i < SmallerVal; i++)
+            for (int i = TopItem; i < EndItem; i++)
             {
                 // The ID cell must parse as an int; other text throws FormatException here.
                 int recordId = int.Parse(RecordsList.Items[i].Text);
@@ -844,16 +844,16 @@ namespace GalroNex.Designs.UserControls
                     try {
                         if (target.Equals("id"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOid.values, out String holder);
-                            OneLinedIfElse((Array.Contains(Record.ID) && run), out run);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOid.values, out String holder);
+                            OneLinedIfElse((allowed.Contains(Record.ID) && run), out run);
                         }
                         else if (target.Equals("temperature"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOtemperature.values, out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOtemperature.values, out String holder);
                             // Measured values are parsed with en-US rules (dot as decimal
                             // separator) and rounded up before the lookup. Example: "12.1" and
                             // "12.9" both match 13, "12.0" matches 12, "-0.5" matches 0.
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(Record.Temperature, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(Record.Temperature, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("operator"))
@@ -874,50 +874,50 @@ namespace GalroNex.Designs.UserControls
                         }
                         else if (target.Equals("sampleid"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOsampleid.values, out String holder);
-                            OneLinedIfElse((Array.Contains(Int32.Parse(Record.SampleID))
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOsampleid.values, out String holder);
+                            OneLinedIfElse((allowed.Contains(Int32.Parse(Record.SampleID))
                                 && run), out run);
                         }
                         else if (target.Equals("norlefen - value"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOfbtresult.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOfbtresult.GetValues(), out String holder);
                             string temp = Record.NORLEFENResult.Trim();
                             // After Trim a CRLF can only remain inside the value; when one does,
                             // the last two characters are cut.
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("result bias"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOresultbias.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOresultbias.GetValues(), out String holder);
                             string temp = Record.BIFBT.Trim();
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("f-qf"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOfqf.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOfqf.GetValues(), out String holder);
                             string temp = Record.FFQ.Trim();
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("time ran"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOtimeran.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOtimeran.GetValues(), out String holder);
                             string temp = Record.Duration.Trim();
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("flow"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOflow.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOflow.GetValues(), out String holder);
                             string temp = Record.Flow.Trim();
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("method"))
@@ -940,22 +940,22 @@ namespace GalroNex.Designs.UserControls
                         }
                         else if (target.Equals("pré pressure"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOprepressure.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOprepressure.GetValues(), out String holder);
                             string temp = Record.PrePressure.Trim();
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("end pressure/volume"))
                         {
-                            List<int> Array = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOendpressure.GetValues(), out String holder);
+                            List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOendpressure.GetValues(), out String holder);
                             String temp = "0";
                             // FBTP picks the field compared: EndVolume when true, EndPressure when
                             // false.
                             if (!Record.FBTP) temp = Record.EndPressure.Trim();
                             if (Record.FBTP) temp = Record.EndVolume.Trim();
                             temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((Array.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("date"))
