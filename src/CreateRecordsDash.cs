@@ -121,7 +121,7 @@ namespace GalroNex
 			// save handler stores this text as the record's Time.
 			Date.Text = DateTime.Now.ToString("dd/MM/yy HH:mm:ss").Replace('-', '/');
 
-            Softwareversion.Text = NORLEFENEnvironment.Instance.GetReversion();
+            Softwareversion.Text = NORLEFENEnvironment.Instance.GetRevision();
             epNormal.Checked = true;
 			epVolume.Checked = false;
 			// This is the only place chartList is created, so CreateRecord must run before points

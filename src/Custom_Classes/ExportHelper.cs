@@ -194,7 +194,7 @@ namespace GalroNex.Custom_Classes
         /// given. The script also assumes the database does not exist yet. With useDatabase, the
         /// extra "\n" leaves a blank line after USE.
         /// </summary>
-        public static void WriteSQlCreateDatabase(StreamWriter document, string database, bool useDatabase)
+        public static void WriteSQLCreateDatabase(StreamWriter document, string database, bool useDatabase)
         {
             document.WriteLine("CREATE DATABASE " + database + ";");
             if (useDatabase) document.WriteLine("USE " + database + ";\n");
@@ -205,13 +205,13 @@ namespace GalroNex.Custom_Classes
         /// INT,\n b TEXT,\n" (its own trim drops the final space), and Remove then strips the
         /// trailing ",\n". An empty array makes ArrayToString throw.
         /// </summary>
-        public static void WriteMySQlCreateTabel(StreamWriter document, string table, string[] variables)
+        public static void WriteMySQLCreateTable(StreamWriter document, string table, string[] variables)
         {
             var rows = ArrayToString(variables, ",\n ", "", "").Remove(ArrayToString(variables, ",\n ", "", "").Length - 2, 2);
             document.WriteLine("CREATE TABLE `" + table + "` (\n " + rows + ");");
         }
 
-        public static void WriteMySQLInsert(StreamWriter document, string tabel, string[] rows, string[] data)
+        public static void WriteMySQLInsert(StreamWriter document, string table, string[] rows, string[] data)
         {
             // Backslashes are doubled because MySQL string literals treat backslash as an escape
             // by default. Quotes are doubled so they stay inside the literal. A null entry is
@@ -220,7 +220,7 @@ namespace GalroNex.Custom_Classes
             // Column names are backticked and every value is single-quoted, numbers included. rows
             // and data must have the same length and order, because nothing here checks that they
             // line up.
-            document.WriteLine("INSERT INTO `" + tabel + "` (" + ArrayToString(rows) + ") VALUES (" + ArrayToString(escaped, ",", "'", "'") + ");");
+            document.WriteLine("INSERT INTO `" + table + "` (" + ArrayToString(rows) + ") VALUES (" + ArrayToString(escaped, ",", "'", "'") + ");");
         }
 
         public static string CreateSQL(string filePath, params RecordItem[] items)
@@ -249,11 +249,11 @@ namespace GalroNex.Custom_Classes
                     filePath = sfd.FileName;
                     using (StreamWriter doc = File.CreateText(filePath))
                     {
-                        WriteSQlCreateDatabase(doc, "LabRecords", true);
+                        WriteSQLCreateDatabase(doc, "LabRecords", true);
                         // identifyer is AUTO_INCREMENT and is left out of the INSERT column list,
                         // so MySQL numbers the rows itself. Both branches build the same script,
                         // so a column change must be made in both.
-                        WriteMySQlCreateTabel(doc, "Records",
+                        WriteMySQLCreateTable(doc, "Records",
                         new string[] {"identifyer INTEGER NOT NULL DEFAULT 0 AUTO_INCREMENT PRIMARY KEY",
                                 "id\tINTEGER NOT NULL",
                                 "memo\tTEXT",
@@ -358,8 +358,8 @@ namespace GalroNex.Custom_Classes
                         filePath = sfd.FileName;
                         using (StreamWriter doc = File.CreateText(filePath))
                         {
-                            WriteSQlCreateDatabase(doc, "LabRecords", true);
-                            WriteMySQlCreateTabel(doc, "Records",
+                            WriteSQLCreateDatabase(doc, "LabRecords", true);
+                            WriteMySQLCreateTable(doc, "Records",
                             new string[] {"identifyer INTEGER NOT NULL DEFAULT 0 AUTO_INCREMENT PRIMARY KEY",
                                 "id\tINTEGER NOT NULL",
                                 "memo\tTEXT",

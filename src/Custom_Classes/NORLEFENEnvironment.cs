@@ -122,7 +122,7 @@ namespace GalroNex.Custom_Classes
         /// <summary>
         /// Writes each string as its own line. Existing content is replaced, not appended.
         /// </summary>
-        public void WriteDyanmicToFile(string path, params string[] lines)
+        public void WriteDynamicToFile(string path, params string[] lines)
         {
             if (!File.Exists(path))
             {
@@ -152,7 +152,7 @@ namespace GalroNex.Custom_Classes
         /// <summary>
         /// Split a text into lines on whole words
         /// </summary>
-        public string SplitOnWholeScentens(string toSplit, int maxLineLength)
+        public string SplitOnWholeWords(string toSplit, int maxLineLength)
         {
             // Split() with no arguments splits on any whitespace, so two spaces in a row yield an
             // empty word. Example with max 10: "alpha beta gamma" gives "alpha beta", a line
@@ -358,22 +358,22 @@ namespace GalroNex.Custom_Classes
             {
                 // Each record is cloned and its dataItem cleared, so the caller's records keep
                 // their dataItem while the file omits it.
-                RecordItem item2 = (RecordItem)item.Clone();
-                item2.dataItem = null;
-                file.data.Add(item2);
+                RecordItem copy = (RecordItem)item.Clone();
+                copy.dataItem = null;
+                file.data.Add(copy);
             }
 
             using (FileStream writer = File.Open(path, FileMode.Create))
             {
-                // Must stay the same serializer and root type that LoadXMlList reads with.
+                // Must stay the same serializer and root type that LoadXMLList reads with.
                 System.Runtime.Serialization.DataContractSerializer ser = new System.Runtime.Serialization.DataContractSerializer(typeof(XmlData));
                 ser.WriteObject(writer, file);
             }
         }
         /// <summary>
-        /// Read XMl file to a list of RecordItems
+        /// Read XML file to a list of RecordItems
         /// </summary>
-        public void LoadXMlList(string path, out List<RecordItem> items)
+        public void LoadXMLList(string path, out List<RecordItem> items)
         {
             // items is always assigned. On any failure it is an empty list.
             Console.WriteLine("LOAD XML LIST");
@@ -415,7 +415,7 @@ namespace GalroNex.Custom_Classes
         /// <summary>
         /// Read Xml file to RecordItem, used with  address file
         /// </summary>
-        public void LoadXMl(string path, out List<RecordItem> items)
+        public void LoadXML(string path, out List<RecordItem> items)
         {
             // Reads a file whose root is a single RecordItem and returns it as a one-element list.
             Console.WriteLine("LOAD XML");
@@ -845,14 +845,14 @@ namespace GalroNex.Custom_Classes
 
         public bool isloggedin = false;
         private string pass = "31463ca37e9c81f5567068587774f7a07d4871f0dfb7372882abbddf840fef33";
-        private string Reversion = "Rev 1.22c";
+        private string Revision = "Rev 1.22c";
 
 
         private List<Panel> Notifications = new List<Panel>();
 
-        public string GetReversion()
+        public string GetRevision()
         {
-            return Reversion;
+            return Revision;
         }
 
         /// <summary>

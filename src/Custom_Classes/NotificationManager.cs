@@ -86,7 +86,7 @@ namespace GalroNex.Custom_Classes
             PictureBox box = new PictureBox();
 
             label.AutoSize = true;
-            label.Text = NORLEFENEnvironment.Instance.SplitOnWholeScentens(text, maxCharsPerLine);                     
+            label.Text = NORLEFENEnvironment.Instance.SplitOnWholeWords(text, maxCharsPerLine);                     
            
             label.ForeColor = Color.Black;                     
             label.Location = new Point(56, PANEL_HEIGHT_PADDING);

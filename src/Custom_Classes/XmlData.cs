@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace GalroNex.Custom_Classes
 {
     /// <summary>
-    /// Root object that WriteXMLList writes and LoadXMlList reads back.
+    /// Root object that WriteXMLList writes and LoadXMLList reads back.
     /// </summary>
     [Serializable]
     public class XmlData

@@ -141,7 +141,7 @@ namespace GalroNex.Designs.UserControls
 			try
 			{
 				Directory.CreateDirectory(NORLEFENEnvironment.Instance.ApplicationDataPath);
-				NORLEFENEnvironment.Instance.WriteDyanmicToFile(SettingsFile(), ExportFolderText.Text, DatabaseFolderText.Text, BackupFolderText.Text,
+				NORLEFENEnvironment.Instance.WriteDynamicToFile(SettingsFile(), ExportFolderText.Text, DatabaseFolderText.Text, BackupFolderText.Text,
 					OverrideCheck.Checked.ToString(), NORLEFENEnvironment.Instance.GetPassHash(), kPaRadio.Checked ? "kPa" : "mlBar");
 			}
 			catch (Exception e)
@@ -289,7 +289,7 @@ namespace GalroNex.Designs.UserControls
 		private void ImportXml(string path)
 		{
 			List<RecordItem> items;
-			NORLEFENEnvironment.Instance.LoadXMlList(path, out items);
+			NORLEFENEnvironment.Instance.LoadXMLList(path, out items);
 			NORLEFENEnvironment.Instance.LoadRecords(items, "Not every record could be saved in the database.", "%Count% records have been imported.");
 		}
 
@@ -303,7 +303,7 @@ namespace GalroNex.Designs.UserControls
 		private void ImportRecordXml(string path)
 		{
 			List<RecordItem> items;
-			NORLEFENEnvironment.Instance.LoadXMl(path, out items);
+			NORLEFENEnvironment.Instance.LoadXML(path, out items);
 			NORLEFENEnvironment.Instance.LoadNewRecords(items, "The record could not be saved in the database.", "%Count% record has been imported.");
 		}
 
