@@ -191,7 +191,7 @@ namespace GalroNex.Designs.UserControls
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            List<RecordItem> RecordsBack = new List<RecordItem>();
+            List<RecordItem> SelectedRecords = new List<RecordItem>();
             if(ExportSelection.CheckedItems.Count <1)
             {
                 NotificationManager.Instance.SendNotification(NotificationManager.NotificationType.Alert, "Please select atleast one record before exporting", NORLEFENEnvironment.ALERT_NOTIFICATION_SHOWTIME, 23, 4);
@@ -200,11 +200,11 @@ namespace GalroNex.Designs.UserControls
             {
                 for (int i = 0; i < ExportSelection.CheckedItems.Count; i++)
                 {
-                    RecordItem temp = selectionToRecord(int.Parse(ExportSelection.CheckedItems[i].ToString().Split(' ')[0]));
-                    if(temp!=null)
-                        RecordsBack.Add(temp);
+                    RecordItem record = selectionToRecord(int.Parse(ExportSelection.CheckedItems[i].ToString().Split(' ')[0]));
+                    if(record!=null)
+                        SelectedRecords.Add(record);
                 }
-                if (RecordsBack.Count() > 0)
+                if (SelectedRecords.Count() > 0)
                 {
                     bool RecordColor = false;
                     // The radios share a panel, so at most one of each pair is checked.
@@ -221,7 +221,7 @@ namespace GalroNex.Designs.UserControls
                                 RecordHorizontal = false;
                             if (HorizontalR.Checked)
                                 RecordHorizontal = true;
-                            PrinterManager.Instance.printPrinter(printersText.Text, RecordsBack, RecordColor, RecordHorizontal); break;
+                            PrinterManager.Instance.printPrinter(printersText.Text, SelectedRecords, RecordColor, RecordHorizontal); break;
                         case "PDF": 
                             if (ColorR.Checked)
                                 RecordColor = true;
@@ -231,17 +231,17 @@ namespace GalroNex.Designs.UserControls
                                 RecordHorizontal = false;
                             if (HorizontalR.Checked)
                                 RecordHorizontal = true;
-                            PrinterManager.Instance.printPDF(notPrinterText.Text, RecordsBack, RecordColor, RecordHorizontal); break;
+                            PrinterManager.Instance.printPDF(notPrinterText.Text, SelectedRecords, RecordColor, RecordHorizontal); break;
                         // CSV takes neither colour nor orientation. PNG takes colour but no
                         // orientation.
                         case "CSV":
-                            PrinterManager.Instance.printCSV(notPrinterText.Text, RecordsBack); break;
+                            PrinterManager.Instance.printCSV(notPrinterText.Text, SelectedRecords); break;
                         case "PNG": 
                             if (ColorR.Checked)
                                 RecordColor = true;
                             if (BlackAndWhiteR.Checked)
                                 RecordColor = false;
-                            PrinterManager.Instance.printPNG(notPrinterText.Text, RecordsBack, RecordColor); break;
+                            PrinterManager.Instance.printPNG(notPrinterText.Text, SelectedRecords, RecordColor); break;
                     }
                 }
                 else
@@ -265,20 +265,20 @@ namespace GalroNex.Designs.UserControls
             }else if((HorizontalR.Checked && ColorR.Checked) || (!HorizontalR.Enabled && ColorR.Checked && !VerticalR.Enabled))
             {
                 horizontalPrev.Visible = true;
-                RecordItem temp = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
-                if (temp != null)
+                RecordItem record = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
+                if (record != null)
                 {
-                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(temp);
+                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(record);
                     Bitmap bm = NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().GetBitmap();
                     horizontalPrev.Image = bm;
                 }
             }else if ((HorizontalR.Checked && BlackAndWhiteR.Checked)|| (!HorizontalR.Enabled && BlackAndWhiteR.Checked && !VerticalR.Enabled))
             {
                 horizontalPrev.Visible = true;
-                RecordItem temp = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
-                if (temp != null)
+                RecordItem record = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
+                if (record != null)
                 {
-                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(temp);
+                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(record);
                     Bitmap bm =  NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().GetBitmap();
                     bm = ColorMatrix.ConvertBlackAndWhite(bm);
                     horizontalPrev.Image = bm;
@@ -287,10 +287,10 @@ namespace GalroNex.Designs.UserControls
             else if (VerticalR.Checked && BlackAndWhiteR.Checked)
             {
                 verticalPrev.Visible = true;
-                RecordItem temp = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
-                if (temp != null)
+                RecordItem record = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
+                if (record != null)
                 {
-                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(temp);
+                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(record);
                     Bitmap bm = NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().GetBitmap();
                     bm = ColorMatrix.ConvertBlackAndWhite(bm);
                     // The vertical preview is the horizontal bitmap turned 90 degrees to fit the
@@ -302,10 +302,10 @@ namespace GalroNex.Designs.UserControls
             else if (VerticalR.Checked && ColorR.Checked)
             {
                 verticalPrev.Visible = true;
-                RecordItem temp = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
-                if (temp != null)
+                RecordItem record = selectionToRecord(int.Parse(ExportSelection.CheckedItems[0].ToString().Split(' ')[0]));
+                if (record != null)
                 {
-                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(temp);
+                    NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().LoadRecord(record);
                     Bitmap bm = NORLEFENEnvironment.Instance.GetFormManager().GetViewRecordsDash().GetBitmap();
                     bm.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     verticalPrev.Image = bm;

@@ -862,14 +862,14 @@ namespace GalroNex.Designs.UserControls
                             // Allowed values arrive as one comma-separated string. Entries are not
                             // trimmed, so "A, B" allows "A" and " B". The comparison ignores case,
                             // and the record's value is trimmed.
-                            String[] temp = targetString.Split(',');
-                            OneLinedIfElse((temp.Contains(Record.Operator.Trim(), StringComparer.OrdinalIgnoreCase)
+                            String[] allowed = targetString.Split(',');
+                            OneLinedIfElse((allowed.Contains(Record.Operator.Trim(), StringComparer.OrdinalIgnoreCase)
                                 && run), out run);
                         }
                         else if (target.Equals("result"))
                         {
-                            String[] StringArray = (String[])FOresult.GetFilterResults("allowedResults");
-                            OneLinedIfElse((StringArray.Contains(Record.Result, StringComparer.OrdinalIgnoreCase)
+                            String[] allowed = (String[])FOresult.GetFilterResults("allowedResults");
+                            OneLinedIfElse((allowed.Contains(Record.Result, StringComparer.OrdinalIgnoreCase)
                                 && run), out run);
                         }
                         else if (target.Equals("sampleid"))
@@ -881,81 +881,81 @@ namespace GalroNex.Designs.UserControls
                         else if (target.Equals("norlefen - value"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOfbtresult.GetValues(), out String holder);
-                            string temp = Record.NORLEFENResult.Trim();
+                            string value = Record.NORLEFENResult.Trim();
                             // After Trim a CRLF can only remain inside the value; when one does,
                             // the last two characters are cut.
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("result bias"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOresultbias.GetValues(), out String holder);
-                            string temp = Record.BIFBT.Trim();
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            string value = Record.BIFBT.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("f-qf"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOfqf.GetValues(), out String holder);
-                            string temp = Record.FFQ.Trim();
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            string value = Record.FFQ.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("time ran"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOtimeran.GetValues(), out String holder);
-                            string temp = Record.Duration.Trim();
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            string value = Record.Duration.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("flow"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOflow.GetValues(), out String holder);
-                            string temp = Record.Flow.Trim();
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            string value = Record.Flow.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("method"))
                         {
                             String targetString = (string)FOmethod.GetFilterResults("allowedResults");
-                            String[] temp = targetString.Split(',');
-                            String target2 = Record.Method.Trim();
-                            target2 = target2.Contains("\r\n") ? target2.Substring(0, target2.Length - "\r\n".Length) : target2;
-                            OneLinedIfElse((temp.Contains(target2, StringComparer.OrdinalIgnoreCase)
+                            String[] allowed = targetString.Split(',');
+                            String value = Record.Method.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains(value, StringComparer.OrdinalIgnoreCase)
                                 && run), out run);
                         }
                         else if (target.Equals("klant") || target.Equals("customer"))
                         {
                             String targetString = (string)FOklant.GetFilterResults("allowedResults");
-                            String[] temp = targetString.Split(',');
-                            String target2 = Record.Klant.Trim();
-                            target2 = target2.Contains("\r\n") ? target2.Substring(0, target2.Length - "\r\n".Length) : target2;
-                            OneLinedIfElse((temp.Contains(target2, StringComparer.OrdinalIgnoreCase)
+                            String[] allowed = targetString.Split(',');
+                            String value = Record.Klant.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains(value, StringComparer.OrdinalIgnoreCase)
                                 && run), out run);
                         }
                         else if (target.Equals("pré pressure"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOprepressure.GetValues(), out String holder);
-                            string temp = Record.PrePressure.Trim();
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            string value = Record.PrePressure.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("end pressure/volume"))
                         {
                             List<int> allowed = NORLEFENEnvironment.Instance.ProcessInputToIntArray(FOendpressure.GetValues(), out String holder);
-                            String temp = "0";
+                            String value = "0";
                             // FBTP picks the field compared: EndVolume when true, EndPressure when
                             // false.
-                            if (!Record.FBTP) temp = Record.EndPressure.Trim();
-                            if (Record.FBTP) temp = Record.EndVolume.Trim();
-                            temp = temp.Contains("\r\n") ? temp.Substring(0, temp.Length - "\r\n".Length) : temp;
-                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(temp, new System.Globalization.CultureInfo("en-US"))))
+                            if (!Record.FBTP) value = Record.EndPressure.Trim();
+                            if (Record.FBTP) value = Record.EndVolume.Trim();
+                            value = value.Contains("\r\n") ? value.Substring(0, value.Length - "\r\n".Length) : value;
+                            OneLinedIfElse((allowed.Contains((int)Math.Ceiling(Convert.ToDecimal(value, new System.Globalization.CultureInfo("en-US"))))
                                 && run), out run);
                         }
                         else if (target.Equals("date"))
